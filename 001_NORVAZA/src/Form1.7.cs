@@ -7,47 +7,6 @@ namespace NORVAZA
 {
     public partial class Form1 : Form
     {
-        public ComboBox Cmb_0xD4_N_6;
-        public ComboBox Cmb_0xD4_N_5;
-        public CheckBox Chk_0xD4_N;
-        public ComboBox Cmb_0xD4_N_4;
-        public ComboBox Cmb_0xD4_N_3;
-        public ComboBox Cmb_0xD4_N_2;
-        public ComboBox Cmb_0xD4_N_1;
-        public ComboBox Cmb_0xD4_N_0;
-        private Button Btn_StartUpdate;
-        public ProgressBar progressBar1;
-        public ComboBox Cmb_0xD4_N_7;
-        public ComboBox Cmb_Model;
-        //============================================================
-        //eClib.dllのなかを検索し通信出力を行う
-        //============================================================
-        [DllImport("eClib.dll")]
-        static extern int eClib_txrx_data(byte[] pCmd, int nTxLen, byte[] pRxData, int nRxLen);
-        //============================================================
-        //eClib.dllのなかを検索してレジュームを行う
-        //レジュームを行うことで各ブロックがカウント処理を開始する
-        //============================================================
-        [DllImport("eClib.dll")]
-        static extern bool eClib_exec_Resume();
-        /// <summary>
-        /// Copied into the boot request frames, so it needs at least 6 bytes, and 8 when Flg_C17 is
-        /// set.
-        /// </summary>
-        byte[] Headder2;
-        private bool InBOOT_Flag;
-        System.Text.StringBuilder sb;
-        /// <summary>
-        /// Below 2 selects the F0 layout, and this test comes before Flg_C17 and Exp_Pre in every
-        /// branch.
-        /// </summary>
-        byte CPUtype;
-        bool Exp_Pre;
-        /// <summary>
-        /// Only the low three bits are read, and only values 0 and 1 have a case.
-        /// </summary>
-        byte Exp_0;
-        bool Flg_C17;
         //============================================================
         //既定ボタンが押されたものとして、チェックを付ける
         //============================================================

@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;        //外部参照にDLLを追加
 using Inet = System.Net.NetworkInformation;
-using DllImpo;
 using SeriesLabelsList = System.Collections.Generic.Dictionary<string, System.Collections.Generic.IEnumerable<string>>;
 using Microsoft.Web.WebView2.Core;
 using System.IO;

@@ -520,21 +520,16 @@ namespace NORVAZA
         private Label label2;
         private Label label3;
         private TextBox Tbx_0_Sokuho;
-        private Panel Pnl_0_Sokuho;
         private Button Btn_toManual;
         private Label label63;
-        private TableLayoutPanel tableLayoutPanel3;
-        private TableLayoutPanel tableLayoutPanel7;
         private Label Lbl_Com_Status;
         private TableLayoutPanel tableLayoutPanel28;
         private PictureBox Pb_ZALVARIO;
         private Panel Pnl_Advertisement;
         private PictureBox Btn_WebClose;
-        private TableLayoutPanel Table_Tab1_Graph;
         private Label Lbl_Graph_1;
         public Panel Pnl_SpanSlct;
         private TableLayoutPanel tableLayoutPanel33;
-        private DateTimePicker Dtp_2;
         private Label Lbl_kara;
         private Label Lbl_GraphSpan;
         private DateTimePicker Dtp_1;
@@ -545,7 +540,6 @@ namespace NORVAZA
         private Label Lbl_Graph_2;
         private System.Windows.Forms.DataVisualization.Charting.Chart chart1;
         private System.Windows.Forms.DataVisualization.Charting.Chart chart2;
-        private WebView2 Web_Data;
         public TextBox textBox1;
         private Label label4;
         #endregion

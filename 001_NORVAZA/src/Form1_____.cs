@@ -59,7 +59,7 @@ namespace NORVAZA
             tableLayoutPanel7 = new System.Windows.Forms.TableLayoutPanel();
             Lbl_Com_Status = new System.Windows.Forms.Label();
             tableLayoutPanel28 = new System.Windows.Forms.TableLayoutPanel();
-            Pb_ACOS = new System.Windows.Forms.PictureBox();
+            Pb_ZALVARIO = new System.Windows.Forms.PictureBox();
             textBox1 = new System.Windows.Forms.TextBox();
             tabPage2 = new System.Windows.Forms.TabPage();
             tabPage3 = new System.Windows.Forms.TabPage();
@@ -336,7 +336,7 @@ namespace NORVAZA
             Btn_toManual_AM550N = new System.Windows.Forms.Button();
             tableLayoutPanel38 = new System.Windows.Forms.TableLayoutPanel();
             label52 = new System.Windows.Forms.Label();
-            Btn_toACOS_SHOP = new System.Windows.Forms.Button();
+            Btn_toZALVARIO_SHOP = new System.Windows.Forms.Button();
             tableLayoutPanel37 = new System.Windows.Forms.TableLayoutPanel();
             Btn_toDORLAZA = new System.Windows.Forms.Button();
             label12 = new System.Windows.Forms.Label();
@@ -369,7 +369,7 @@ namespace NORVAZA
             ((System.ComponentModel.ISupportInitialize)chart2).BeginInit();
             tableLayoutPanel7.SuspendLayout();
             tableLayoutPanel28.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)Pb_ACOS).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)Pb_ZALVARIO).BeginInit();
             tabPage3.SuspendLayout();
             Tab_Setting_Regist.SuspendLayout();
             tabPage5.SuspendLayout();
@@ -930,7 +930,7 @@ namespace NORVAZA
             // /////////////////////////////
             tableLayoutPanel28.ColumnCount = 1;
             tableLayoutPanel28.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            tableLayoutPanel28.Controls.Add(Pb_ACOS, 0, 1);
+            tableLayoutPanel28.Controls.Add(Pb_ZALVARIO, 0, 1);
             tableLayoutPanel28.Dock = System.Windows.Forms.DockStyle.Fill;
             tableLayoutPanel28.Location = new System.Drawing.Point(1319, 0);
             tableLayoutPanel28.Margin = new System.Windows.Forms.Padding(0);
@@ -941,18 +941,18 @@ namespace NORVAZA
             tableLayoutPanel28.Size = new System.Drawing.Size(308, 97);
             tableLayoutPanel28.TabIndex = 2;
             // /////////////////////////////
-            // Pb_ACOS
+            // Pb_ZALVARIO
             // /////////////////////////////
-            Pb_ACOS.Dock = System.Windows.Forms.DockStyle.Fill;
-            Pb_ACOS.Image = Properties.Resources.ACOS;
-            Pb_ACOS.Location = new System.Drawing.Point(0, 19);
-            Pb_ACOS.Margin = new System.Windows.Forms.Padding(0);
-            Pb_ACOS.Name = "Pb_ACOS";
-            Pb_ACOS.Size = new System.Drawing.Size(308, 78);
-            Pb_ACOS.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            Pb_ACOS.TabIndex = 1;
-            Pb_ACOS.TabStop = false;
-            Pb_ACOS.Click += Pb_ACOS_Click;
+            Pb_ZALVARIO.Dock = System.Windows.Forms.DockStyle.Fill;
+            Pb_ZALVARIO.Image = Properties.Resources.ACOS;
+            Pb_ZALVARIO.Location = new System.Drawing.Point(0, 19);
+            Pb_ZALVARIO.Margin = new System.Windows.Forms.Padding(0);
+            Pb_ZALVARIO.Name = "Pb_ZALVARIO";
+            Pb_ZALVARIO.Size = new System.Drawing.Size(308, 78);
+            Pb_ZALVARIO.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            Pb_ZALVARIO.TabIndex = 1;
+            Pb_ZALVARIO.TabStop = false;
+            Pb_ZALVARIO.Click += Pb_ZALVARIO_Click;
             // /////////////////////////////
             // textBox1
             // /////////////////////////////
@@ -1120,20 +1120,6 @@ namespace NORVAZA
 
 
 
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        /// <summary>
-        /// Pages are added in the order tabPage1, 2, 3, 4, 9, 10, so SelectedIndex 4 is tabPage9
-        /// and 5 is tabPage10; a page's name does not give its index. Tabs sit on the left at a
-        /// fixed 130 by 40, which is why the pages start at x 44.
-        /// </summary>
-        private System.Windows.Forms.TabControl Tab_Main;
-        private System.Windows.Forms.TabPage tabPage1;
-        private System.Windows.Forms.TabPage tabPage2;
-        private System.Windows.Forms.TabPage tabPage3;
-        private System.Windows.Forms.Panel Pnl_Advertisement;
-        private System.Windows.Forms.Panel Pnl_Wait;
-        private System.Windows.Forms.PictureBox Pb_Wait;
-        private System.Windows.Forms.WebBrowser Wb_Wait;
         /// <summary>
         /// There are five rows at 5, 48, 5, 32 and 10 percent, which sum to 100. Of the 939-pixel
         /// height, chart1 gets 48% ≈ 450 px and chart2 gets 32% ≈ 300 px, matching their designed
@@ -1146,323 +1132,27 @@ namespace NORVAZA
         /// in 2. Column 3 is left empty as a gap, and the span picker is in 4.
         /// </summary>
         private System.Windows.Forms.TableLayoutPanel Table_Tab1_Graph;
-        private System.Windows.Forms.Label Lbl_Graph_1;
-        private System.Windows.Forms.Label Lbl_Graph_2;
-        private System.Windows.Forms.PictureBox Btn_WebClose;
-        private System.Windows.Forms.Panel Pnl_SpanSlct;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel33;
         /// <summary>
         /// This is the end of the chart span; Dtp_1 is the start, on the other side of the "～"
         /// label. Both pickers accept only 2015-01-01 through 2040-12-31, and assigning a Value
         /// outside that range throws ArgumentOutOfRangeException.
         /// </summary>
         private System.Windows.Forms.DateTimePicker Dtp_2;
-        private System.Windows.Forms.Label Lbl_kara;
-        private System.Windows.Forms.Label Lbl_GraphSpan;
-        private System.Windows.Forms.DateTimePicker Dtp_1;
-        private System.Windows.Forms.PictureBox Btn_SpanChange;
-        private System.Windows.Forms.PictureBox Btn_CSV;
-        private System.Windows.Forms.PictureBox Btn_Print;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel6;
-        private System.Windows.Forms.DataVisualization.Charting.Chart chart1;
-        private System.Windows.Forms.DataVisualization.Charting.Chart chart2;
         /// <summary>
         /// The three columns at 60.50835, 20.60426 and 18.8874 percent sum to 100. For example,
         /// 60.50835% of 1627 px ≈ 984 px, which is Lbl_Com_Status's width.
         /// </summary>
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel7;
-        private System.Windows.Forms.Label Lbl_Com_Status;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel28;
-        private System.Windows.Forms.PictureBox Pb_ACOS;
         /// <summary>
         /// This is the only public member here, so other classes can reach this WebView2 directly.
         /// CreationProperties is null, so the default WebView2 environment is used when its core is
         /// created.
         /// </summary>
         public Microsoft.Web.WebView2.WinForms.WebView2 Web_Data;
-        private System.Windows.Forms.GroupBox groupBox21;
-        private System.Windows.Forms.Label label54;
-        private System.Windows.Forms.RadioButton Rb_Cannot;
-        /// <summary>
-        /// Rb_Can, Rb_Cannot and Rb_TimeCannot share groupBox21 and are mutually exclusive. Rb_Can
-        /// starts checked, and all three start disabled.
-        /// </summary>
-        private System.Windows.Forms.RadioButton Rb_Can;
-        private System.Windows.Forms.GroupBox Grp_Sokuho;
         /// <summary>
         /// This panel starts disabled; Chk_ChangeSokuho sits beside it in Grp_Sokuho.
         /// </summary>
         private System.Windows.Forms.Panel Pnl_0_Sokuho;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.TextBox Tbx_0_Sokuho;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.CheckBox Chk_ChangeSokuho;
-        private System.Windows.Forms.Button Btn_ChangeUser;
-        private System.Windows.Forms.CheckBox Chk_Time;
-        private System.Windows.Forms.Label label23;
-        private System.Windows.Forms.Label label33;
-        private System.Windows.Forms.Button Btn_0_Com;
-        private System.Windows.Forms.GroupBox Grp_User;
-        private System.Windows.Forms.CheckBox Chk_All;
-        private System.Windows.Forms.GroupBox Grp_Height;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel8;
-        private System.Windows.Forms.Panel panel3;
-        private System.Windows.Forms.CheckBox Chk_Height;
-        private System.Windows.Forms.Panel Pnl_0_Height;
-        private System.Windows.Forms.Label label29;
-        private System.Windows.Forms.Label label25;
-        private System.Windows.Forms.TextBox Tbx_0_Height;
-        private System.Windows.Forms.GroupBox Grp_Age;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel11;
-        private System.Windows.Forms.Panel Pnl_0_Age;
-        private System.Windows.Forms.Label label31;
-        private System.Windows.Forms.Label label27;
-        private System.Windows.Forms.TextBox Tbx_0_Age;
-        private System.Windows.Forms.Panel panel6;
-        private System.Windows.Forms.CheckBox Chk_Age;
-        private System.Windows.Forms.GroupBox Grp_Weight;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel9;
-        private System.Windows.Forms.Panel Pnl_0_Weight;
-        private System.Windows.Forms.Label label30;
-        private System.Windows.Forms.Label label26;
-        private System.Windows.Forms.TextBox Tbx_0_Weight;
-        private System.Windows.Forms.Panel panel4;
-        private System.Windows.Forms.CheckBox Chk_Weight;
-        private System.Windows.Forms.GroupBox Grp_Gender;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel10;
-        private System.Windows.Forms.Panel Pnl_0_Gender;
-        private System.Windows.Forms.RadioButton Rb_0_Male;
-        private System.Windows.Forms.RadioButton Rb_0_Female;
-        private System.Windows.Forms.Panel panel5;
-        private System.Windows.Forms.CheckBox Chk_Gender;
-        private System.Windows.Forms.GroupBox Grp_Mets;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel12;
-        private System.Windows.Forms.Panel Pnl_0_METs;
-        private System.Windows.Forms.Label label32;
-        private System.Windows.Forms.Label label28;
-        private System.Windows.Forms.TextBox Tbx_0_Mets;
-        private System.Windows.Forms.Panel panel7;
-        private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.CheckBox Chk_METs;
-        private System.Windows.Forms.GroupBox Grp_Disp;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
-        private System.Windows.Forms.TableLayoutPanel Tbl_View;
-        private System.Windows.Forms.Label Lbl_0xD4_7;
-        private System.Windows.Forms.ComboBox Cmb_0xD4_N_1;
-        private System.Windows.Forms.Label Lbl_0xD4_0;
-        private System.Windows.Forms.ComboBox Cmb_0xD4_N_0;
-        private System.Windows.Forms.Label Lbl_0xD4_1;
-        private System.Windows.Forms.Label Lbl_0xD4_2;
-        private System.Windows.Forms.ComboBox Cmb_0xD4_N_2;
-        private System.Windows.Forms.Label Lbl_0xD4_3;
-        private System.Windows.Forms.ComboBox Cmb_0xD4_N_3;
-        private System.Windows.Forms.Label Lbl_0xD4_4;
-        private System.Windows.Forms.ComboBox Cmb_0xD4_N_4;
-        private System.Windows.Forms.Label Lbl_0xD4_5;
-        private System.Windows.Forms.ComboBox Cmb_0xD4_N_5;
-        private System.Windows.Forms.Label Lbl_0xD4_6;
-        private System.Windows.Forms.ComboBox Cmb_0xD4_N_6;
-        private System.Windows.Forms.ComboBox Cmb_0xD4_N_7;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.ComboBox Cmb_Model;
-        private System.Windows.Forms.Label label67;
-        private System.Windows.Forms.Button Btn_Default;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.CheckBox Chk_0xD4_N;
-        private System.Windows.Forms.WebBrowser Wb_Entry;
-        private System.Windows.Forms.Label label34;
-        private System.Windows.Forms.Button Btn_1_Com;
-        private System.Windows.Forms.GroupBox groupBox6;
-        private System.Windows.Forms.GroupBox groupBox22;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel41;
-        private System.Windows.Forms.Panel panel34;
-        private System.Windows.Forms.Label label55;
-        private System.Windows.Forms.TextBox Tbx_1_NickName;
-        private System.Windows.Forms.GroupBox groupBox25;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel31;
-        private System.Windows.Forms.Panel panel13;
-        private System.Windows.Forms.Label label24;
-        private System.Windows.Forms.TextBox Tbx_1_TargetStep;
-        private System.Windows.Forms.GroupBox groupBox7;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel17;
-        private System.Windows.Forms.Panel panel12;
-        private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.TextBox Tbx_1_MailAddress;
-        private System.Windows.Forms.GroupBox groupBox9;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel19;
-        private System.Windows.Forms.Panel panel14;
-        private System.Windows.Forms.Label label21;
-        private System.Windows.Forms.DateTimePicker Dtp_1_Birthday;
-        private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel13;
-        private System.Windows.Forms.Panel panel22;
-        private System.Windows.Forms.Label label40;
-        private System.Windows.Forms.TextBox Tbx_1_Height;
-        private System.Windows.Forms.Panel panel8;
-        private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.GroupBox groupBox3;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel14;
-        private System.Windows.Forms.Panel panel19;
-        private System.Windows.Forms.Label label38;
-        private System.Windows.Forms.TextBox Tbx_1_Age;
-        private System.Windows.Forms.Panel panel9;
-        private System.Windows.Forms.Label label15;
-        private System.Windows.Forms.GroupBox groupBox4;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel15;
-        private System.Windows.Forms.Panel panel21;
-        private System.Windows.Forms.Label label39;
-        private System.Windows.Forms.TextBox Tbx_1_Weight;
-        private System.Windows.Forms.Panel panel10;
-        private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.GroupBox groupBox5;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel16;
-        private System.Windows.Forms.Panel panel20;
-        private System.Windows.Forms.RadioButton Rb_1_Male;
-        private System.Windows.Forms.RadioButton Rb_1_Female;
-        private System.Windows.Forms.Panel panel11;
-        private System.Windows.Forms.Label label17;
-        /// <summary>
-        /// Tab_Setting_Regist adds tabPage5, 6, 7 and 8 in that order, so this page is index 2.
-        /// </summary>
-        private System.Windows.Forms.TabPage tabPage7;
-        private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Button Btn_2_Com;
-        private System.Windows.Forms.GroupBox groupBox8;
-        private System.Windows.Forms.GroupBox groupBox23;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel42;
-        private System.Windows.Forms.Panel panel35;
-        private System.Windows.Forms.Label label56;
-        private System.Windows.Forms.TextBox Tbx_2_NickName;
-        private System.Windows.Forms.GroupBox groupBox10;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel18;
-        private System.Windows.Forms.Panel panel15;
-        private System.Windows.Forms.Label label37;
-        private System.Windows.Forms.TextBox Tbx_2_TargetStep;
-        private System.Windows.Forms.GroupBox groupBox11;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel20;
-        private System.Windows.Forms.Panel panel16;
-        private System.Windows.Forms.Label label41;
-        private System.Windows.Forms.TextBox Tbx_2_MailAddress;
-        private System.Windows.Forms.GroupBox groupBox12;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel21;
-        private System.Windows.Forms.Panel panel17;
-        private System.Windows.Forms.Label label42;
-        private System.Windows.Forms.DateTimePicker Dtp_2_Birthday;
-        private System.Windows.Forms.GroupBox groupBox13;
-        private System.Windows.Forms.GroupBox groupBox14;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel22;
-        private System.Windows.Forms.Panel panel18;
-        private System.Windows.Forms.Label label43;
-        private System.Windows.Forms.TextBox Tbx_2_Height;
-        private System.Windows.Forms.Panel panel23;
-        private System.Windows.Forms.Label label44;
-        private System.Windows.Forms.GroupBox groupBox15;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel23;
-        private System.Windows.Forms.Panel panel24;
-        private System.Windows.Forms.Label label45;
-        private System.Windows.Forms.TextBox Tbx_2_Age;
-        private System.Windows.Forms.Panel panel25;
-        private System.Windows.Forms.Label label46;
-        private System.Windows.Forms.GroupBox groupBox16;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel24;
-        private System.Windows.Forms.Panel panel26;
-        private System.Windows.Forms.Label label47;
-        private System.Windows.Forms.TextBox Tbx_2_Weight;
-        private System.Windows.Forms.Panel panel27;
-        private System.Windows.Forms.Label label48;
-        private System.Windows.Forms.GroupBox groupBox26;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel32;
-        private System.Windows.Forms.Panel panel28;
-        private System.Windows.Forms.RadioButton Rb_2_Male;
-        private System.Windows.Forms.RadioButton Rb_2_Female;
-        private System.Windows.Forms.Panel panel29;
-        private System.Windows.Forms.Label label58;
-        private System.Windows.Forms.Label label35;
-        private System.Windows.Forms.Label label20;
-        private System.Windows.Forms.TabPage tabPage8;
-        private System.Windows.Forms.Button Btn_3_Com;
-        private System.Windows.Forms.GroupBox groupBox17;
-        private System.Windows.Forms.GroupBox groupBox24;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel43;
-        private System.Windows.Forms.Panel panel36;
-        private System.Windows.Forms.Label label57;
-        private System.Windows.Forms.TextBox Tbx_3_NickName;
-        private System.Windows.Forms.GroupBox groupBox18;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel25;
-        private System.Windows.Forms.Panel panel30;
-        private System.Windows.Forms.Label label49;
-        private System.Windows.Forms.TextBox Tbx_3_TargetStep;
-        private System.Windows.Forms.GroupBox groupBox19;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel26;
-        private System.Windows.Forms.Panel panel31;
-        private System.Windows.Forms.Label label50;
-        private System.Windows.Forms.TextBox Tbx_3_MailAddress;
-        private System.Windows.Forms.GroupBox groupBox20;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel27;
-        private System.Windows.Forms.Panel panel32;
-        private System.Windows.Forms.Label label51;
-        private System.Windows.Forms.DateTimePicker Dtp_3_Birthday;
-        private System.Windows.Forms.Label label36;
-        private System.Windows.Forms.Label label22;
-        private System.Windows.Forms.TabPage tabPage4;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
-        private System.Windows.Forms.TextBox Tbx_Log;
-        private System.Windows.Forms.CheckBox Chk_ShowLog;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel29;
-        private System.Windows.Forms.ProgressBar progressBar1;
-        private System.Windows.Forms.Panel panel33;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel48;
-        private System.Windows.Forms.Label label65;
-        private System.Windows.Forms.Button Btn_StartUpdate;
-        private System.Windows.Forms.Label Lbl_UpdateMsg;
-        private System.Windows.Forms.TabPage tabPage9;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel30;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel46;
-        private System.Windows.Forms.Label label60;
-        private System.Windows.Forms.Panel panel37;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel47;
-        private System.Windows.Forms.DateTimePicker Dtp_4;
-        private System.Windows.Forms.Label label62;
-        private System.Windows.Forms.Label Lbl_GraphSpan_METs;
-        private System.Windows.Forms.DateTimePicker Dtp_3;
-        private System.Windows.Forms.PictureBox Btn_SpanChange_METs;
-        private System.Windows.Forms.PictureBox Btn_CSV_METs;
-        private System.Windows.Forms.PictureBox Btn_Print_METs;
-        private System.Windows.Forms.DataVisualization.Charting.Chart chart3;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Button Btn_toRCS3Manual;
-        private System.Windows.Forms.Label label13;
-        private System.Windows.Forms.TextBox textBox1;
-        private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.LinkLabel LinkLbl_Update;
-        private System.Windows.Forms.Label label52;
-        private System.Windows.Forms.Button Btn_toACOS_SHOP;
-        private System.Windows.Forms.Label label12;
 
-        private System.Windows.Forms.Panel Pnl_Top;
-        private System.Windows.Forms.Label Lbl_Status_Top;
-        private System.Windows.Forms.TabPage tabPage10;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel34;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel35;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel36;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel45;
-        private System.Windows.Forms.Label label61;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel44;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel40;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel39;
-        private System.Windows.Forms.Label label53;
-        private System.Windows.Forms.Button Btn_toManual;
-        private System.Windows.Forms.Label label63;
-        private System.Windows.Forms.Button Btn_toManual_MTN240;
-        private System.Windows.Forms.Label label64;
-        private System.Windows.Forms.Button Btn_toManual_AM600N;
-        private System.Windows.Forms.Label label66;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button Btn_toManual_AM550N;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel38;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel37;
-        private System.Windows.Forms.Button Btn_toDORLAZA;
     }
 }
