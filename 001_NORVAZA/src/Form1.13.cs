@@ -31,6 +31,8 @@ namespace NORVAZA
             //METs一覧（8バイトのヘッダと1日38バイト）を CreateChart3 が読む位置（7バイト目から）に合わせる
             RespData_C3 = RespData_HistMets.Skip(1).ToList();
             CreateChart3(dt[0], dt[1], DEVICE_TODAY, true);
+            //ポータルのページ（Web_Data）はデータ送信後に開く
+            Web_Data.Visible = false;
             chart1.Visible = true;
             chart2.Visible = true;
             Pnl_Wait.Visible = false;

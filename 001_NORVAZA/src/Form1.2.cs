@@ -567,7 +567,8 @@ namespace NORVAZA
 
                                 string cd = sb.ToString();
 
-                                Web_Data.Source = new Uri("https://dorlaza.jp/data/login?code=" + cd, UriKind.Absolute);
+                                Web_Data.Visible = true;
+                                Web_Data.Source = new Uri(Properties.Settings.Default.LoginUrl + cd, UriKind.Absolute);
                             }));
                         }
 
