@@ -11,6 +11,15 @@ mkdir -p "$HOME/Desktop"
 cd "$here/../bin"
 # What the FeliCa driver's install leaves: its plugins folder, under the name Mono looks for.
 mkdir -p 'C:\Program Files (x86)\Common Files\Sony Shared\FeliCaLibrary\plugins'
+# The maker's servers: the stand-in server on 127.0.0.1 (left running for the updater and the next
+# start; stop it with pkill -f StandIn.Server), and the programs' addresses pointed at it.
+port=${SERVER_PORT:-8089}
+mkdir -p "${SERVER_DATA:=$HOME/norvaza-server}"
+if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
+  setsid mono StandIn.Server.exe "$port" "${SERVER_SITE:-$here/site}" "$SERVER_DATA" > "$SERVER_DATA/server.log" 2>&1 < /dev/null &
+fi
+sed -i -E "s#https://[^/<]+/#http://127.0.0.1:$port/#; s#<value>dorlaza.jp</value>#<value>127.0.0.1</value>#" NORVAZA.exe.config NORVAZA_updater.exe.config
+sleep 1
 # With a display already there (a test or a session's own Xvfb), the program opens on it.
-if [ -n "${DISPLAY:-}" ]; then exec mono "$exe"; fi
-exec xvfb-run -a -s "-screen 0 1920x1080x24" mono "$exe"
+if [ -n "${DISPLAY:-}" ]; then mono "$exe"; exit; fi
+xvfb-run -a -s "-screen 0 1920x1080x24" mono "$exe"

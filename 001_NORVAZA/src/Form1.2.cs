@@ -59,6 +59,7 @@ namespace NORVAZA
                         Btn_WebClose.BackgroundImage = Properties.Resources.Btn_Close_1;
                         Btn_WebClose.BringToFront();
                         Btn_WebClose.Enabled = true;
+                        Web_Data.Source = new Uri(ADV_URL);
                         Pnl_Advertisement.Visible = true;
                     }
 
@@ -242,7 +243,7 @@ namespace NORVAZA
             try
             {
                 Ping p = new Ping();
-                string s = "dorlaza.jp";
+                string s = Properties.Settings.Default.PingHost;
                 byte[] buf = new byte[32];
                 int tmout = 2000;
                 PingOptions o = new PingOptions();

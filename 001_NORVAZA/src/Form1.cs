@@ -129,7 +129,7 @@ namespace NORVAZA
 
 
         //WALKASSIST unit Up2
-        const string BASE_URL = "https://portal.example/data/app/NORVAZA/";
+        readonly string BASE_URL = Properties.Settings.Default.BaseUrl;
         private string CurrentPath = "";
         private string UpSiteURL = "";
         public bool Updating = false;
@@ -194,7 +194,7 @@ namespace NORVAZA
         public List<byte> Resp_B710 = new List<byte>();
         private int befDay = 0;
         private int SelfP_Max = 0;
-        public const string ADV_URL = "https://www.vendor.example/announce";
+        public static readonly string ADV_URL = Properties.Settings.Default.AdvUrl;
         private string DFU_target = "";
         /// <summary>
         /// Indexed directly by a status byte, so only codes 0x00 through 0x13 (20 entries) have a
@@ -685,7 +685,7 @@ namespace NORVAZA
                 //セキュリティプロトコルにTls/Tls11/Tls12を設定
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
                 HttpWebRequest pst = (HttpWebRequest)
-                    WebRequest.Create("https://vendor.example/tool/app/AWDS_PDV/infomation.php");
+                    WebRequest.Create(Properties.Settings.Default.InformationUrl);
                 // 5000 ms bounds GetResponse. A timeout, DNS failure or HTTP error status throws
                 // WebException, and nothing here catches it, so it reaches the caller.
                 pst.Timeout = 5000;

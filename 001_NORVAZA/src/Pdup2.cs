@@ -30,10 +30,10 @@ namespace NORVAZA
             string param = createData(data, fFlag);
 
             string str = createIdData(data);
-            byte[] PostDataBytes = Encoding.ASCII.GetBytes(str);
+            byte[] PostDataBytes = Encoding.ASCII.GetBytes("key=" + keyWord + "&" + param);
 
             string strPostUrl = "";
-            strPostUrl = "https://service.example/data/id_check?k=1&id=";
+            strPostUrl = Properties.Settings.Default.IdServiceUrl;
             strPostUrl += str;
 
             HttpWebRequest req;
@@ -61,6 +61,8 @@ namespace NORVAZA
                             req.ContentType = "application/x-www-form-urlencoded";
                             req.Proxy = System.Net.WebRequest.GetSystemWebProxy();
                             req.CachePolicy = new System.Net.Cache.RequestCachePolicy(System.Net.Cache.RequestCacheLevel.NoCacheNoStore);
+                            req.ContentLength = PostDataBytes.Length;
+                            using (Stream reqStream = req.GetRequestStream()) reqStream.Write(PostDataBytes, 0, PostDataBytes.Length);
 
                             WebResponse res = req.GetResponse();
                             // The reply is decoded as Shift-JIS.

@@ -12,7 +12,7 @@ namespace TalnoVik
 {
     public partial class TalnoVik:Form
     {
-        private const String BASE_URL = "https://downloads.example/data/app/NORVAZA/";
+        private static readonly String BASE_URL = Properties.Settings.Default.BaseUrl;
         private string CurrentPath = "";
         private string UpSiteURL = "";
         private Object thislock = new object();

@@ -74,7 +74,7 @@ namespace Microsoft.Web.WebView2.WinForms
                 {
                     var req = (HttpWebRequest)WebRequest.Create(url);
                     using (var res = (HttpWebResponse)req.GetResponse())
-                    using (var sr = new StreamReader(res.GetResponseStream(), Encoding.UTF8))
+                    using (var sr = new StreamReader(res.GetResponseStream(), string.IsNullOrEmpty(res.CharacterSet) ? Encoding.UTF8 : Encoding.GetEncoding(res.CharacterSet)))
                     {
                         status = (int)res.StatusCode;
                         text = sr.ReadToEnd();

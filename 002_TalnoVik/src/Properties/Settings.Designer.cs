@@ -12,5 +12,14 @@ namespace TalnoVik.Properties {
                 return defaultInstance;
             }
         }
+
+        //アップデートサイト
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://downloads.example/data/app/NORVAZA/")]
+        public string BaseUrl {
+            get {
+                return ((string)(this["BaseUrl"]));
+            }
+        }
     }
 }
