@@ -28,6 +28,9 @@ namespace StandIn
         private readonly TcpListener listener;
         private readonly string site, data;
 
+        // How far this server's clock is ahead of the PC's (the ID service refuses a key off by more than 5 minutes).
+        public TimeSpan ClockOffset { get; set; }
+
         public Server(int port, string siteFolder, string dataFolder)
         {
             site = Path.GetFullPath(siteFolder);
@@ -155,7 +158,7 @@ namespace StandIn
         private string IdService(NameValueCollection form)
         {
             DateTime? t = KeyTime(form["key"]);
-            if (t == null || Math.Abs((DateTime.Now - t.Value).TotalMinutes) > 5) return "KeyNG";
+            if (t == null || Math.Abs((DateTime.Now + ClockOffset - t.Value).TotalMinutes) > 5) return "KeyNG";
             // d = flag (one digit), mail (hex of ASCII) "M" birthday (hex of yyyyMMdd) "I" ID (hex) "Z" checksum (hex)
             string d = form["d"] ?? "";
             int m = d.IndexOf('M'), i = d.IndexOf('I'), z = d.IndexOf('Z');
