@@ -30,7 +30,8 @@ namespace NORVAZA
             CreateChart_DORLAZA(dt[0], dt[1]);
             //METs一覧（8バイトのヘッダと1日38バイト）を CreateChart3 が読む位置（7バイト目から）に合わせる
             RespData_C3 = RespData_HistMets.Skip(1).ToList();
-            CreateChart3(dt[0], dt[1], DEVICE_TODAY, true);
+            //一覧データは未送信の cntDay 日分だけ読んでいるので、その日数を描く
+            CreateChart3(dt[1].AddDays(1 - cntDay), dt[1], DEVICE_TODAY, true);
             //ポータルのページ（Web_Data）はデータ送信後に開く
             Web_Data.Visible = false;
             chart1.Visible = true;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 
@@ -18,7 +19,8 @@ namespace NORVAZA
         //登録済みの最終日、最終分を問い合わせる
         public string kks_pdup_dateck(byte[] id)
         {
-            return post("k=dateck&id=" + f1.ToHexString(id) + "&f=" + KatsuFlg);
+            //id は 0xB7 0x10 の応答 6～10 バイト目の順。表示と同じ 10～6 バイト目の順で送る
+            return post("k=dateck&id=" + f1.ToHexString(Enumerable.Reverse(id).ToArray()) + "&f=" + KatsuFlg);
         }
 
         //日毎データ

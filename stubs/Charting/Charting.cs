@@ -33,7 +33,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class SeriesCollection : NamedCollection<Series>
     {
         internal Chart owner;
-        protected override void InsertItem(int index, Series item) { base.InsertItem(index, item); owner?.Invalidate(); }
+        protected override void InsertItem(int index, Series item) { item.chart = owner; base.InsertItem(index, item); owner?.Invalidate(); }
         protected override void ClearItems() { base.ClearItems(); owner?.Invalidate(); }
     }
 
