@@ -189,7 +189,7 @@ namespace NORVAZA
 						case "tabPage3":
 						{
 							string tpName_2 = "";
-							this.Invoke((MethodInvoker)delegate { tpName_2 = this.Tab_Main.SelectedTab.Name; });
+							this.Invoke((MethodInvoker)delegate { tpName_2 = this.Tab_Setting_Regist.SelectedTab.Name; });
 							switch (tpName_2)
 							{
 								case "tabPage5"://身体情報

@@ -721,7 +721,7 @@ namespace NORVAZA
                     if (Resp[3] != 0) { }
                     else
                     {
-                        for (int i = 0; i < UserIDm.Length; i++) UserIDm[i] = Resp[10 - i];
+                        for (int i = 0; i < UserIDm.Length; i++) UserIDm[i] = Resp[6 + i];
                     }
                 }
             }
@@ -774,7 +774,7 @@ namespace NORVAZA
                     if (Resp[3] != 0) { }
                     else
                     {
-                        for (int i = 0; i < UserIDm.Length; i++) UserIDm[i] = Resp[10 - i];
+                        for (int i = 0; i < UserIDm.Length; i++) UserIDm[i] = Resp[6 + i];
                     }
                 }
             }
@@ -835,7 +835,7 @@ namespace NORVAZA
                     if (Resp[3] != 0) { }
                     else
                     {
-                        for (int i = 0; i < UserIDm.Length; i++) UserIDm[i] = Resp[10 - i];
+                        for (int i = 0; i < UserIDm.Length; i++) UserIDm[i] = Resp[6 + i];
                     }
                 }
             }

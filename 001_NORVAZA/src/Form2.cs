@@ -45,13 +45,22 @@ namespace NORVAZA
             }
             Controls.Add(Pnl_f2_Status);
             ClientSize = new Size(600, 340);
-            ControlBox = false;
             FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
             ShowInTaskbar = false;
             TopMost = true;
             StartPosition = FormStartPosition.Manual;
             Text = "NORVAZA";
             ResumeLayout(false);
+        }
+
+        //閉じるボタンはキャンセルと同じ（f1 が持つ画面なので破棄せずに隠す）
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (e.CloseReason != CloseReason.UserClosing) return;
+            e.Cancel = true;
+            Back();
         }
 
         private void Btn_f2_Click(object sender, EventArgs e)
@@ -70,14 +79,20 @@ namespace NORVAZA
                     f1.ResumeSuspend(true);
                     break;
                 default:
-                    // OK、キャンセル：通信を止めて閉じ、メイン画面を戻す
-                    f1.ResumeSuspend(false);
-                    Lbl_f2_Status.ForeColor = SystemColors.ControlText;
-                    Hide();
-                    f1.Enabled = true;
-                    f1.Activate();
+                    // OK、キャンセル
+                    Back();
                     break;
             }
+        }
+
+        //通信を止めて閉じ、メイン画面を戻す
+        private void Back()
+        {
+            f1.ResumeSuspend(false);
+            Lbl_f2_Status.ForeColor = SystemColors.ControlText;
+            Hide();
+            f1.Enabled = true;
+            f1.Activate();
         }
     }
 }

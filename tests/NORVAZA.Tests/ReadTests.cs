@@ -100,5 +100,17 @@ namespace NORVAZA.Tests
                 Assert.Empty(Chart(env, "chart1").Series);
             }
         }
+    
+        [Fact]
+        public void IdCheckWithThePcClockOffIsRefused()
+        {
+            using (var env = new Env().Start())
+            {
+                Env.Server.ClockOffset = TimeSpan.FromHours(1);
+                env.Place();
+                Env.Until(() => env.Dialogs.Saw("PCの時刻が正しいか確認してください。"), what: env.State);
+                Assert.Empty(Chart(env, "chart1").Series);
+            }
+        }
     }
 }
