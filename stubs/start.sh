@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts NORVAZA.exe (or the program named, e.g. NORVAZA_updater.exe) from bin/ under Xvfb with the
+# Starts NORVAZA.exe (or the program named, e.g. NORVAZA_updater.exe) built in bin/ under Xvfb with the
 # stand-ins in stubs/ (on the display given by DISPLAY, if any). Placing the WALKX on the reader: cp stubs/walkx/sample.walkx "$WALKX_DEVICE";
 # taking it off: rm "$WALKX_DEVICE".
 set -euo pipefail
@@ -8,7 +8,11 @@ exe=${1:-NORVAZA.exe}
 export MONO_IOMAP=all
 export WALKX_DEVICE=${WALKX_DEVICE:-$HOME/walkx.dev}
 mkdir -p "$HOME/Desktop"
-cd "$here/../bin"
+# The programs run from their own folder (default ~/norvaza), a copy of bin/ that the updater may update.
+run=${NORVAZA_RUN:-$HOME/norvaza}
+mkdir -p "$run"
+cp -r "$here/../bin/." "$run/"
+cd "$run"
 # What the FeliCa driver's install leaves: its plugins folder, under the name Mono looks for.
 mkdir -p 'C:\Program Files (x86)\Common Files\Sony Shared\FeliCaLibrary\plugins'
 # The maker's servers: the stand-in server on 127.0.0.1 (left running for the updater and the next

@@ -134,7 +134,8 @@ namespace NORVAZA
                     }));
                 }
             }
-            catch { }
+            // 更新の確認ができないときは何もしない。不正なアップデートファイルは利用者へ知らせる
+            catch (Exception ex) when (ex.Message != "サーバーからダウンロードしたアップデートファイルが不正です。") { }
         }
 
 

@@ -39,7 +39,6 @@ namespace NORVAZA
                 btns[i].Location = new Point(40 + i * 180, 275);
                 btns[i].Size = new Size(160, 50);
                 btns[i].Font = new Font("MS UI Gothic", 12F, FontStyle.Regular, GraphicsUnit.Point, 128);
-                btns[i].Visible = false;
                 btns[i].Click += Btn_f2_Click;
                 Controls.Add(btns[i]);
             }

@@ -101,7 +101,7 @@ namespace TalnoVik
                                         break;
                                     case 1:
                                         fName = xmlE.ChildNodes[1].ChildNodes[i].InnerText;
-                                        if (fName != "TalnoVik.exe")
+                                        if (fName != "NORVAZA_updater.exe")
                                         {
                                             lock (thislock)
                                             {

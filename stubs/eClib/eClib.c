@@ -18,10 +18,15 @@
  *   speed HEX (34) | stride_list HEX (50) | pitch HEX (32) | metsband HEX (38)
  *                            the four lists, one record a day, newest first
  *   minute HEX (5)           minute records, newest first (the first is the meter's current minute)
+ *   fresh 1                  just rewritten by a firmware update: the clock reads 0:00 and the memory
+ *                            read answers FF FF until 0xA1 (eClib_get_stepdata) sets the clock
  * Records not in the file read as zeros.
  * Frames (byte 0 0xB7): 0x10 memory read, or write when byte 6 holds a mask (0x01 gender, 0x02 age,
  * 0x04 weight, 0x08 height, 0x10 clock, 0x20 METs); 0x23 name; 0x26 stride; 0x11 days, 0x18 lists
- * and 0x14 minutes through txNDEF/rxNDEF. A request whose bytes do not sum to 0 gets status 0xE0.
+ * and 0x14 minutes through txNDEF/rxNDEF; 0xF8 (password BD 12) starts the DFU boot loader and 0xF4
+ * runs it (byte 8: 3 init with the image size, 1 init data, 4 data packets numbered in byte 4, 5 end,
+ * which writes the image to the device file's name + ".image"). A request whose bytes do not sum to 0
+ * gets status 0xE0.
  */
 #include <pthread.h>
 #include <stdio.h>
@@ -37,7 +42,7 @@ typedef struct { int size, n; unsigned char *rec; } list_t;
 
 static struct {
     unsigned char idm[8], uid[5];
-    int gender, age, weight, height, mets, stride, configured, state, battery, vmaj, vmin;
+    int gender, age, weight, height, mets, stride, configured, state, battery, vmaj, vmin, fresh;
     char name[17];
     long clock;
     list_t lists[6]; /* day, speed, stride_list, pitch, metsband, minute */
@@ -49,6 +54,8 @@ static callback_t cb;
 static pthread_t poller;
 static volatile int running, suspended, placed, resumed;
 static unsigned char blocks[256][200];
+static unsigned char *image;
+static int image_size, image_got, boot, next_seq;
 static int nblocks, nextblock;
 
 static const char *device(void) { return getenv("WALKX_DEVICE"); }
@@ -66,7 +73,9 @@ static int load(void)
 {
     FILE *f = device() ? fopen(device(), "r") : NULL;
     if (!f) return 0;
-    for (int k = 0; k < 6; k++) { free(m.lists[k].rec); m.lists[k].rec = NULL; m.lists[k].n = 0; m.lists[k].size = list_sizes[k]; }
+    for (int k = 0; k < 6; k++) free(m.lists[k].rec);
+    memset(&m, 0, sizeof m);
+    for (int k = 0; k < 6; k++) m.lists[k].size = list_sizes[k];
     char line[512], key[32], val[480];
     while (fgets(line, sizeof line, f)) {
         if (line[0] == '#' || sscanf(line, "%31s %479s", key, val) != 2) continue;
@@ -84,6 +93,7 @@ static int load(void)
         else if (!strcmp(key, "version")) { m.vmaj = atoi(val); m.vmin = strchr(val, '.') ? (int)strtol(strchr(val, '.') + 1, NULL, 16) : 0; }
         else if (!strcmp(key, "name")) { strncpy(m.name, val, 16); m.name[16] = 0; }
         else if (!strcmp(key, "clock")) m.clock = atol(val);
+        else if (!strcmp(key, "fresh")) m.fresh = atoi(val);
         else for (int k = 0; k < 6; k++) {
             list_t *l = &m.lists[k];
             if (strcmp(key, list_names[k]) || l->n >= MAXREC) continue;
@@ -102,8 +112,8 @@ static void save(void)
     if (!f) return;
     fprintf(f, "idm "); for (int i = 0; i < 8; i++) fprintf(f, "%02X", m.idm[i]);
     fprintf(f, "\nuserid "); for (int i = 0; i < 5; i++) fprintf(f, "%02X", m.uid[i]);
-    fprintf(f, "\ngender %d\nage %d\nweight %d\nheight %d\nmets %d\nstride %d\nconfigured %d\nstate %d\nbattery %d\nversion %d.%02X\nname %s\nclock %ld\n",
-            m.gender, m.age, m.weight, m.height, m.mets, m.stride, m.configured, m.state, m.battery, m.vmaj, m.vmin, m.name, m.clock);
+    fprintf(f, "\ngender %d\nage %d\nweight %d\nheight %d\nmets %d\nstride %d\nconfigured %d\nstate %d\nbattery %d\nversion %d.%02X\nname %s\nclock %ld\nfresh %d\n",
+            m.gender, m.age, m.weight, m.height, m.mets, m.stride, m.configured, m.state, m.battery, m.vmaj, m.vmin, m.name, m.clock, m.fresh);
     for (int k = 0; k < 6; k++)
         for (int r = 0; r < m.lists[k].n; r++) {
             fprintf(f, "%s ", list_names[k]);
@@ -170,7 +180,7 @@ static void queue(int cmd, const list_t *l, long first, int count, int per, int 
 }
 
 int eClib_Initialize(char *path) { return 1; }
-unsigned char eClib_Run(void) { return 1; }
+unsigned char eClib_Run(void) { suspended = 0; return 1; }
 unsigned char eClib_is_rwopen(void) { return 1; }
 unsigned char eClib_set_w2r_dely(int ms) { return 1; }
 int eClib_is_catch(void) { return placed; }
@@ -202,7 +212,67 @@ int eClib_exec_Resume(void) { resumed = 1; suspended = 0; return 1; }
 int eClib_Finish(void)
 {
     if (running) { running = 0; pthread_join(poller, NULL); }
+    placed = 0;
     return 1;
+}
+
+/* One 0xB7 0xF4 operation of the boot loader; returns the status (0 or a DFU error code). */
+static unsigned char dfu(const unsigned char *cmd, int txlen)
+{
+    if (!boot) return 0x08;
+    switch (cmd[8]) {
+    case 0x03:
+        for (int at = 16; at <= 24; at += 4) {
+            int n = cmd[at] | cmd[at + 1] << 8 | cmd[at + 2] << 16 | cmd[at + 3] << 24;
+            if (n) image_size = n;
+        }
+        free(image);
+        image = calloc(image_size ? image_size : 1, 1);
+        image_got = 0; next_seq = 1;
+        return image_size ? 0 : 0x09;
+    case 0x01:
+        return image ? 0 : 0x08;
+    case 0x04:
+        if (!image || cmd[4] != (next_seq & 0xFF)) return 0x08;
+        if (image_got + txlen - 12 > image_size) return 0x0C;
+        memcpy(image + image_got, cmd + 12, txlen - 12);
+        image_got += txlen - 12; next_seq++;
+        return 0;
+    case 0x05: {
+        if (!image || image_got != image_size) return 0x0C;
+        char path[1024];
+        snprintf(path, sizeof path, "%s.image", device());
+        FILE *f = fopen(path, "wb");
+        if (!f) return 0x03;
+        fwrite(image, 1, image_size, f);
+        fclose(f);
+        struct tm t = meter_now();
+        m.clock -= t.tm_hour * 3600 + t.tm_min * 60 + t.tm_sec;
+        m.fresh = 1; boot = 0;
+        save();
+        return 0;
+    }
+    }
+    return 0x06;
+}
+
+/* 0xA1: sets the clock from BCD minute, hour, day, month and year (bytes 10 to 14); byte 15 is the sum of the others. */
+int eClib_get_stepdata(unsigned char *cmd, unsigned char *rx)
+{
+    unsigned char s = 0;
+    if (!load()) return 1;
+    for (int i = 0; i < 15; i++) s += cmd[i];
+    memset(rx, 0, 16);
+    rx[0] = cmd[0];
+    if (s != cmd[15]) { rx[3] = 0xE0; return 0; }
+    if (cmd[0] != 0xA1) { rx[3] = 0xE1; return 0; }
+    unsigned char c[6];
+    c[0] = 0;
+    for (int i = 0; i < 5; i++) c[1 + i] = (cmd[10 + i] >> 4) * 10 + (cmd[10 + i] & 0x0F);
+    set_clock(c);
+    m.fresh = 0;
+    save();
+    return 0;
 }
 
 int eClib_txrx_data(unsigned char *cmd, int txlen, unsigned char *rx, int rxlen)
@@ -214,6 +284,7 @@ int eClib_txrx_data(unsigned char *cmd, int txlen, unsigned char *rx, int rxlen)
     else if (cmd[0] != 0xB7) r[3] = 0xE1;
     else switch (cmd[1]) {
     case 0x10:
+        if (m.fresh) { r[0] = r[1] = 0xFF; break; }
         if (cmd[6] & 0x01) m.gender = cmd[8];
         if (cmd[6] & 0x02) m.age = cmd[9];
         if (cmd[6] & 0x04) m.weight = cmd[10] | cmd[11] << 8;
@@ -229,6 +300,13 @@ int eClib_txrx_data(unsigned char *cmd, int txlen, unsigned char *rx, int rxlen)
     case 0x26:
         m.stride = (signed char)cmd[8];
         save();
+        break;
+    case 0xF8:
+        if (cmd[6] == 0xBD && cmd[7] == 0x12) boot = 1;
+        else r[3] = 0xE3;
+        break;
+    case 0xF4:
+        r[3] = dfu(cmd, txlen);
         break;
     default:
         r[3] = 0xE1;

@@ -27,10 +27,12 @@ namespace NORVAZA.Tests
         public Form1 F;
 
         public static StandIn.Server Server => server;
+        public static string Url => "http://127.0.0.1:" + port;
 
         public Env(bool online = true)
         {
-            if (Directory.Exists(Root)) Directory.Delete(Root, true);
+            // rm, since Mono's Directory.Delete maps the backslashes of the driver folder's name
+            System.Diagnostics.Process.Start("rm", "-rf " + Root).WaitForExit();
             Directory.CreateDirectory(Site);
             foreach (var f in Directory.GetFiles(Path.Combine(Repo, "stubs", "site"), "*", SearchOption.AllDirectories))
             {
@@ -79,7 +81,7 @@ namespace NORVAZA.Tests
             return this;
         }
 
-        public string State() => "status: " + Status + "; dialogs: " + string.Join(" | ", Dialogs.Seen);
+        public string State() => "status: " + Status + "; update tab: " + Ui.Get<Label>(F, "Lbl_UpdateMsg").Text + "; Form2: " + (F.f2.Visible ? F.f2.Lbl_f2_Status.Text : "hidden") + "; dialogs: " + string.Join(" | ", Dialogs.Seen);
 
         public string Status => Ui.Get<Label>(F, "Lbl_Com_Status").Text;
 
@@ -137,7 +139,7 @@ namespace NORVAZA.Tests
                 string answer;
                 lock (Answers) answer = Answers.Count > 0 ? Answers.Dequeue() : null;
                 var buttons = All(f).OfType<Button>().Where(b => b.Visible).ToList();
-                var button = buttons.FirstOrDefault(b => b.Text == answer) ?? buttons.FirstOrDefault();
+                var button = buttons.FirstOrDefault(b => b.Text == answer) ?? f.CancelButton as Button ?? buttons.FirstOrDefault();
                 f.BeginInvoke((MethodInvoker)(() => { if (button != null) button.PerformClick(); else f.Close(); }));
             }
         }
