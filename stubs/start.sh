@@ -24,6 +24,9 @@ if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
 fi
 sed -i -E "s#https://[^/<]+/#http://127.0.0.1:$port/#; s#<value>dorlaza.jp</value>#<value>127.0.0.1</value>#" NORVAZA.exe.config NORVAZA_updater.exe.config
 sleep 1
+# Printing goes to CUPS's PDF printer; a click on a link goes to the browser stand-in.
+bash "$here/printer.sh" || echo "no printer: install cups and printer-driver-cups-pdf (README)"
+export PATH="$here/browser:$PATH"
 # With a display already there (a test or a session's own Xvfb), the program opens on it.
 if [ -n "${DISPLAY:-}" ]; then mono "$exe"; exit; fi
 xvfb-run -a -s "-screen 0 1920x1080x24" mono "$exe"
