@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -129,6 +130,30 @@ namespace NORVAZA.Tests
                 Ui.Click(env.F, "Btn_3_Com_Click");
                 UntilForm2Says(env, "ユーザーの入れ替えが完了しました！");
                 Assert.True(File.Exists(Users("0000012345")));
+            }
+        }
+    
+        [Fact]
+        public void DisplayOrderBoxesFollowTheModelAndItsDefaults()
+        {
+            using (var env = new Env().Start())
+            {
+                ComboBox box(int i) => Ui.Get<ComboBox>(env.F, "Cmb_0xD4_N_" + i);
+                // the group holding the boxes is hidden on the page, so each box's own visibility is read
+                bool shown(int i) => (bool)typeof(Control).GetField("is_visible", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box(i));
+                env.F.Cmb_Model.SelectedIndex = 2;
+                Assert.True(shown(7));
+                Assert.Equal(9, box(7).Items.Count);
+                Ui.Click(env.F, "Btn_Default_Click");
+                Assert.Equal(new[] { "歩数", "アクティブ歩数,アクティブ時間", "総消費カロリー", "活動消費カロリー", "表示しない", "表示しない", "表示しない", "表示しない" },
+                    Enumerable.Range(0, 8).Select(i => box(i).Text));
+                Assert.True(env.F.Chk_0xD4_N.Checked);
+
+                env.F.Cmb_Model.SelectedIndex = 0;
+                Assert.False(shown(7));
+                Assert.True(shown(6));
+                Ui.Click(env.F, "Btn_Default_Click");
+                Assert.Equal("表示しない", box(6).Text);
             }
         }
     }
