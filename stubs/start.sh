@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
-# Starts NORVAZA.exe (or the program named, e.g. NORVAZA_updater.exe) built in bin/ under Xvfb with the
-# stand-ins in stubs/ (on the display given by DISPLAY, if any). Placing the WALKX on the reader: cp stubs/walkx/sample.walkx "$WALKX_DEVICE";
-# taking it off: rm "$WALKX_DEVICE".
+# Starts NORVAZA.exe (or the program named, e.g. NORVAZA_updater.exe) built in bin/ under Xvfb (or on
+# the display given by DISPLAY) with the stand-ins in stubs/. Placing the WALKX on the reader:
+# cp stubs/walkx/sample.walkx "$WALKX_DEVICE"; taking it off: rm "$WALKX_DEVICE".
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 exe=${1:-NORVAZA.exe}
@@ -29,4 +29,5 @@ bash "$here/printer.sh" || echo "no printer: install cups and printer-driver-cup
 export PATH="$here/browser:$PATH"
 # With a display already there (a test or a session's own Xvfb), the program opens on it.
 if [ -n "${DISPLAY:-}" ]; then mono "$exe"; exit; fi
-xvfb-run -a -s "-screen 0 1920x1080x24" mono "$exe"
+# Xvfb stays while the programs that NORVAZA and its updater start from this folder run.
+xvfb-run -a -s "-screen 0 1920x1080x24" bash -c 'mono "$1"; while pgrep -f "$2/NORVAZA" >/dev/null; do sleep 1; done' _ "$exe" "$run/"

@@ -10,8 +10,7 @@ namespace NORVAZA.Tests
         {
             using (var f = new TalnoVik.TalnoVik())
             {
-                f.Show();
-                Ui.Pump();
+                // not shown: showing starts the update, which the tests of updates drive
                 var log = Ui.Get<TextBox>(f, "Tbx_Log");
                 var btn = Ui.Get<Button>(f, "Btn_Shyousai");
                 Ui.Call(f, "hideLogWindow");
