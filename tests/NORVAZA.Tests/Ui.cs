@@ -18,8 +18,6 @@ namespace NORVAZA.Tests
             throw new MissingFieldException(name);
         }
 
-        public static void Set(object o, string name, object value) => o.GetType().GetField(name, All).SetValue(o, value);
-
         public static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, All).Invoke(o, args);
 
         public static void Click(object form, string handler) => Call(form, handler, null, System.EventArgs.Empty);
