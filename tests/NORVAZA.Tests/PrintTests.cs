@@ -14,14 +14,6 @@ namespace NORVAZA.Tests
 
         static string[] Pdfs() => PdfFolders.Where(Directory.Exists).SelectMany(d => Directory.GetFiles(d, "*.pdf")).ToArray();
 
-        static string Run(string exe, string args)
-        {
-            var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true });
-            string o = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return o;
-        }
-
         // Prints with the button's handler, OK in the dialog, and returns the PDF the printer wrote.
         static string Print(Env env, string handler)
         {
@@ -36,7 +28,7 @@ namespace NORVAZA.Tests
 
         static void AssertOneLandscapePage(string pdf)
         {
-            string info = Run("pdfinfo", pdf);
+            string info = Ui.Run("pdfinfo", pdf);
             Assert.Contains("Pages:           1", info);
             var size = info.Split('\n').First(l => l.StartsWith("Page size:")).Split(' ').Where(w => double.TryParse(w, out _)).Select(double.Parse).ToArray();
             Assert.True(size[0] > size[1], info);

@@ -22,6 +22,15 @@ namespace NORVAZA.Tests
 
         public static void Click(object form, string handler) => Call(form, handler, null, System.EventArgs.Empty);
 
+        // Runs a command of the machine's and returns what it printed.
+        public static string Run(string exe, string args)
+        {
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true });
+            string o = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return o.Trim();
+        }
+
         public static void Pump(int times = 20)
         {
             for (int i = 0; i < times; i++) Application.DoEvents();

@@ -40,21 +40,13 @@ namespace NORVAZA.Tests
             catch { return false; }
         }).ToArray();
 
-        static string Run(string exe, string args)
-        {
-            var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true });
-            string o = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return o.Trim();
-        }
-
         // Answers the update prompt of a NORVAZA started as a process, with a key as a user would.
         static void AnswerPrompt(string key)
         {
             string window = "";
-            Env.Until(() => (window = Run("xdotool", "search --name FENMEVIK")) != "", 60);
-            Run("xdotool", "windowfocus " + window.Split('\n')[0]);
-            Run("xdotool", "key " + key);
+            Env.Until(() => (window = Ui.Run("xdotool", "search --name FENMEVIK")) != "", 60);
+            Ui.Run("xdotool", "windowfocus " + window.Split('\n')[0]);
+            Ui.Run("xdotool", "key " + key);
         }
 
         [Fact]
