@@ -6,6 +6,8 @@ set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 exe=${1:-NORVAZA.exe}
 export MONO_IOMAP=all
+# The programs' users run them in Japanese: Mono takes the ja-JP culture from LANG (dates as yyyy/MM/dd).
+export LANG=ja_JP.UTF-8
 export WALKX_DEVICE=${WALKX_DEVICE:-$HOME/walkx.dev}
 mkdir -p "$HOME/Desktop"
 # The programs run from their own folder (default ~/norvaza), a copy of bin/ that the updater may update.

@@ -235,9 +235,9 @@ namespace NORVAZA
                 // points are added newest first.
                 intDate = date1.AddDays(day * (-1));
 
-                // intDate keeps the device clock's time of day, so both bounds compare full
-                // timestamps, not calendar dates. The lower bound reaches one day before sp1.
-                if ((intNow.AddDays(-1) <= intDate) && (intDate <= intNow2))
+                // intDate keeps the device clock's time of day, as the pickers do, so both bounds
+                // compare full timestamps and take the days from sp1 to sp2.
+                if ((intNow <= intDate) && (intDate <= intNow2))
                 {
                     seriesizeG.Points.AddXY(intDate.ToString("MM/dd"), iDt);
                     seriesizeG_C1_sp.Points.AddXY(intDate.ToString("MM/dd"), iDt___6); // 歩行速度を追加

@@ -392,15 +392,17 @@ namespace NORVAZA
             this.Dtp_4.MaxDate = DateTime.Now.AddDays(1);
             this.Dtp_4.MinDate = DateTime.Now;
 
-            this.Dtp_3.MinDate = devToday.AddDays(-90);
+            // WALKX の一覧データは読んだ cntDay 日分だけなので、その範囲だけ選べる
+            int days = isAM600N ? cntDay : 91;
+            this.Dtp_3.MinDate = devToday.AddDays(1 - days);
             this.Dtp_3.MaxDate = devToday;
-            this.Dtp_4.MinDate = devToday.AddDays(-90);
+            this.Dtp_4.MinDate = devToday.AddDays(1 - days);
             this.Dtp_4.MaxDate = devToday;
 
             DateTime dt1 = sp1;     //指定比較対象日①を格納
             DateTime dt2 = sp2;     //指定比較対象日②を格納
 
-            // These values must lie within devToday minus 90 through devToday. Otherwise
+            // These values must lie within the days read, up to devToday. Otherwise
             // DateTimePicker throws ArgumentOutOfRangeException.
             this.Dtp_3.Value = dt1;
             this.Dtp_4.Value = dt2;
@@ -423,11 +425,11 @@ namespace NORVAZA
             int modifier = 0;
             if (isAM600N) modifier = 7;
 
-            // Record i is read as the day i days before dt2. Counting i down makes series and CSV
-            // rows run oldest first.
+            // Record i is the day i days before the device's today. Counting i down makes series
+            // and CSV rows run oldest first.
             for (int i = 90; i > -1; i--)
             {
-                DateTime tmpdt = dt2.AddDays(-i);
+                DateTime tmpdt = devToday.AddDays(-i);
                 if (dt1 <= tmpdt && tmpdt <= dt2)
                 {
                     Series s2 = new Series();

@@ -1,7 +1,7 @@
 // Stand-in for the maker's servers, which can't be had here: a small HTTP server on 127.0.0.1 that
 // does their work from what it is given.
 //   site folder  GET  .../NORVAZA/<file>         the update site's files (update list, updater, DevVer.xml, <device>/<zip>)
-//   data folder  POST .../infomation.php         the announcement text of announcement.txt (Shift-JIS), empty without it
+//   data folder  POST .../infomation.php         the announcement text of announcement.txt (read as UTF-8), empty without it
 //                GET  /announce                  the announcement page
 //                POST .../id_check               ID service: key (the PC's clock) and d (flag, mail, birthday, ID, checksum);
 //                                                users are files users/<ID> holding mail and birthday

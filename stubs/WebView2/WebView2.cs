@@ -88,11 +88,18 @@ namespace Microsoft.Web.WebView2.WinForms
                     text = ex.Message;
                 }
                 text = WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(text, @"<(br|/p|/div|/tr|/li|/h\d)[^>]*>", "\r\n", RegexOptions.IgnoreCase), "<[^>]*>", ""));
-                BeginInvoke((MethodInvoker)(() =>
+                try
                 {
-                    page.Text = text.Trim();
-                    NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs(ok, status));
-                }));
+                    BeginInvoke((MethodInvoker)(() =>
+                    {
+                        page.Text = text.Trim();
+                        NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs(ok, status));
+                    }));
+                }
+                catch (InvalidOperationException)
+                {
+                    // the window was closed during the fetch
+                }
             }) { IsBackground = true }.Start();
         }
     }

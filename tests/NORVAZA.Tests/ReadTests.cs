@@ -47,36 +47,49 @@ namespace NORVAZA.Tests
         }
 
         [Fact]
-        public void PeriodChangeRedrawsTheChosenDaysAndRefusesAReversedPeriod()
+        public void PeriodChangeRedrawsTheChosenDaysInViewAndRefusesAReversedPeriod()
         {
-            using (var env = new Env(online: false).Start())
+            using (var env = new Env().Start())
             {
                 Read(env);
                 var dtp1 = Ui.Get<DateTimePicker>(env.F, "Dtp_1");
                 var dtp2 = Ui.Get<DateTimePicker>(env.F, "Dtp_2");
-                dtp1.Value = dtp2.Value.AddDays(-6);
+                DateTime today = dtp2.Value;
+                dtp2.Value = today.AddDays(-3);
+                dtp1.Value = today.AddDays(-5);
                 Ui.Click(env.F, "Btn_SpanChange_Click");
-                var labels = Chart(env, "chart1").Series[1].Points.Select(p => p.AxisLabel).ToList();
-                Assert.Equal(Enumerable.Range(0, 8).Select(d => dtp2.Value.AddDays(-d).ToString("MM/dd")), labels);
+                var steps = Chart(env, "chart1").Series[1].Points;
+                Assert.Equal(new[] { 3, 4, 5 }.Select(d => today.AddDays(-d).ToString("MM/dd")), steps.Select(p => p.AxisLabel));
+                Assert.Equal(new[] { 3, 4, 5 }.Select(d => Sample("day", d)).Select(b => (double)((b[13] & 0x20) << 11 | b[1] << 8 | b[0])), steps.Select(p => p.YValues[0]));
+                Assert.False(Ui.Get<Control>(env.F, "Web_Data").Visible);
+                Assert.True(Chart(env, "chart1").Visible && Ui.Get<Panel>(env.F, "Pnl_SpanSlct").Visible);
 
                 dtp1.Value = dtp2.Value;
                 Ui.Click(env.F, "Btn_SpanChange_Click");
                 Env.Until(() => env.Dialogs.Saw("グラフ期間を正しく設定して下さい。"));
-                Assert.Equal(8, Chart(env, "chart1").Series[1].Points.Count);
+                Assert.Equal(3, Chart(env, "chart1").Series[1].Points.Count);
             }
         }
 
         [Fact]
-        public void MetsTabShowsTheHistogramAndWritesItsCsv()
+        public void MetsTabShowsTheHistogramChangesItsPeriodAndWritesItsCsv()
         {
             using (var env = new Env(online: false).Start())
             {
                 Read(env);
                 var chart3 = Chart(env, "chart3");
                 Assert.Equal(91, chart3.Series.Count);
-                // today's bands 0 and 1 of the sample meter, added together at x = 2
-                int band(int j) => Sample("metsband", 0)[j * 2 + 1] << 8 | Sample("metsband", 0)[j * 2];
-                Assert.Equal(band(0) + band(1), chart3.Series[90].Points[0].YValues[0]);
+                // bands 0 and 1 of day i (0: today) of the sample meter, added together at x = 2
+                int band(int i, int j) => Sample("metsband", i)[j * 2 + 1] << 8 | Sample("metsband", i)[j * 2];
+                Assert.Equal(band(0, 0) + band(0, 1), chart3.Series[90].Points[0].YValues[0]);
+
+                var dtp4 = Ui.Get<DateTimePicker>(env.F, "Dtp_4");
+                DateTime today = dtp4.Value;
+                dtp4.Value = today.AddDays(-10);
+                Ui.Get<DateTimePicker>(env.F, "Dtp_3").Value = today.AddDays(-12);
+                Ui.Click(env.F, "Btn_SpanChange_METs_Click");
+                Assert.Equal(new[] { 12, 11, 10 }.Select(i => today.AddDays(-i).ToString("MM/dd")), chart3.Series.Select(s => s.LegendText));
+                Assert.Equal(new[] { 12, 11, 10 }.Select(i => (double)(band(i, 0) + band(i, 1))), chart3.Series.Select(s => s.Points[0].YValues[0]));
 
                 string desktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
                 var before = Directory.GetFiles(desktop, "*data_METs_*.csv");
@@ -84,8 +97,8 @@ namespace NORVAZA.Tests
                 Ui.Click(env.F, "Btn_CSV_METs_Click");
                 var csv = Directory.GetFiles(desktop, "*data_METs_*.csv").Except(before).Single();
                 var rows = File.ReadAllLines(csv, System.Text.Encoding.GetEncoding("shift_jis"));
-                Assert.Equal(92, rows.Length);
-                Assert.StartsWith(DateTime.Now.ToString("yyyy/MM/dd") + "," + band(0) + "," + band(1) + ",", rows[91]);
+                Assert.Equal(4, rows.Length);
+                Assert.StartsWith(today.AddDays(-10).ToString("yyyy/MM/dd") + "," + band(10, 0) + "," + band(10, 1) + ",", rows[3]);
             }
         }
 

@@ -41,6 +41,9 @@ namespace NORVAZA.Tests
                 env.Place();
                 Env.Until(() => env.Status == Done, what: env.State);
                 Assert.Equal(1, Ui.Get<int>(env.F, "cntDay"));
+                // the METs tab offers only the day read
+                Assert.Single(Ui.Get<Chart>(env.F, "chart3").Series);
+                Assert.Equal(DateTime.Today, Ui.Get<DateTimePicker>(env.F, "Dtp_3").MinDate.Date);
                 Assert.InRange(Ui.Get<int>(env.F, "cntMin"), 1, 3);
                 Assert.Equal(2, File.ReadAllLines(Uploads("1min")).Length);
             }
