@@ -32,8 +32,6 @@ namespace NORVAZA
             RespData_C3 = RespData_HistMets.Skip(1).ToList();
             //一覧データは未送信の cntDay 日分だけ読んでいるので、その日数を描く
             CreateChart3(dt[1].AddDays(1 - cntDay), dt[1], DEVICE_TODAY, true);
-            //ポータルのページ（Web_Data）はデータ送信後に開く
-            Web_Data.Visible = false;
             chart1.Visible = true;
             chart2.Visible = true;
             Pnl_Wait.Visible = false;

@@ -273,7 +273,8 @@ namespace NORVAZA
             this.Web_Data.Left = tabPage1.Left;
             this.Web_Data.Top = tabPage1.Top;
             this.Web_Data.BringToFront();
-            this.Web_Data.Visible = true;
+            //ポータルのページはデータ送信後に開く。それまではグラフを見せる
+            this.Web_Data.Visible = false;
         }
     }
 }

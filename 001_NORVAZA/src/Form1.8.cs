@@ -1095,7 +1095,6 @@ namespace NORVAZA
                 chart1.Series.Clear();
                 chart2.Series.Clear();
                 CreateChart_DORLAZA(StartDate, EndDate);
-                Web_Data.Visible = false;
 
             }
             else
