@@ -715,10 +715,10 @@ namespace NORVAZA
                 b[5] -= (byte)GS.returnSum(b, 0);
                 Resp = new byte[70];
                 ret = eClib_txrx_data(b, b.Length, Resp, Resp.Length);
-                if (ret != 0) { }
+                if (ret != 0) { throw new Exception("Retry"); }
                 else
                 {
-                    if (Resp[3] != 0) { }
+                    if (Resp[3] != 0) { throw new Exception("Retry"); }
                     else
                     {
                         for (int i = 0; i < UserIDm.Length; i++) UserIDm[i] = Resp[6 + i];
@@ -726,15 +726,13 @@ namespace NORVAZA
                 }
             }
 
-            // If the IDm does not match or the read fails, UserIDm stays five zero bytes and is
-            // still passed on. This method passes mode 2; ChangeUser passes 3 and ChangeDevice 4.
+            // If the IDm does not match, UserIDm stays five zero bytes and is still passed on; a
+            // failed read is retried. This method passes mode 2; ChangeUser passes 3 and ChangeDevice 4.
             ReturnMsg = PDUP2.kks_pdup2(UserIDm, 2);
 
 
-            // Only the first two characters are kept, so the test below passes only when the reply
-            // starts with "OK". A reply shorter than two characters throws
-            // ArgumentOutOfRangeException.
-            ReturnMsg_Sub = ReturnMsg.Substring(0, 2);
+            // The whole reply is tested: the service puts a prefix before its result ("t=,result=OK").
+            ReturnMsg_Sub = ReturnMsg;
 
             if (ReturnMsg_Sub.Contains("result=OK") || ReturnMsg_Sub.Contains("data OK") || ReturnMsg_Sub.Contains("OK"))
             {
@@ -768,10 +766,10 @@ namespace NORVAZA
                 b[5] -= (byte)GS.returnSum(b, 0);
                 Resp = new byte[70];
                 ret = eClib_txrx_data(b, b.Length, Resp, Resp.Length);
-                if (ret != 0) { }
+                if (ret != 0) { throw new Exception("Retry"); }
                 else
                 {
-                    if (Resp[3] != 0) { }
+                    if (Resp[3] != 0) { throw new Exception("Retry"); }
                     else
                     {
                         for (int i = 0; i < UserIDm.Length; i++) UserIDm[i] = Resp[6 + i];
@@ -781,9 +779,8 @@ namespace NORVAZA
 
             ReturnMsg = PDUP2.kks_pdup2(UserIDm, 4);
 
-            // Same two-character check as in RegistUser: only a reply starting with "OK" counts as
-            // success.
-            ReturnMsg_Sub = ReturnMsg.Substring(0, 2);
+            // Same check of the whole reply as in RegistUser.
+            ReturnMsg_Sub = ReturnMsg;
             if (ReturnMsg_Sub.Contains("result=OK") || ReturnMsg_Sub.Contains("data OK") || ReturnMsg_Sub.Contains("OK"))
             {
                 this.Invoke(new MethodInvoker(delegate ()
@@ -829,10 +826,10 @@ namespace NORVAZA
                 b[5] -= (byte)GS.returnSum(b, 0);
                 Resp = new byte[70];
                 ret = eClib_txrx_data(b, b.Length, Resp, Resp.Length);
-                if (ret != 0) { }
+                if (ret != 0) { throw new Exception("Retry"); }
                 else
                 {
-                    if (Resp[3] != 0) { }
+                    if (Resp[3] != 0) { throw new Exception("Retry"); }
                     else
                     {
                         for (int i = 0; i < UserIDm.Length; i++) UserIDm[i] = Resp[6 + i];
@@ -842,7 +839,7 @@ namespace NORVAZA
 
             ReturnMsg = PDUP2.kks_pdup2(UserIDm, 3);
 
-            ReturnMsg_Sub = ReturnMsg.Substring(0, 2);
+            ReturnMsg_Sub = ReturnMsg;
 
             if (ReturnMsg_Sub.Contains("result=OK") || ReturnMsg_Sub.Contains("data OK") || ReturnMsg_Sub.Contains("OK")) //メッセージが正常終了時の返答で"t=,r=OK"ではなく"t=,result=OK"
             {
@@ -851,9 +848,9 @@ namespace NORVAZA
                     f2.Lbl_f2_Status.Text = "ユーザーの入れ替えが完了しました！\r\nメモリクリアを実施します。";
                     CenteringControl(f2.Pnl_f2_Status, f2.Lbl_f2_Status);
                     CenteringControl(this, f2);
-                    System.Threading.Thread.Sleep(1000);
                 }
                 ));  
+                System.Threading.Thread.Sleep(1000);
             }
         }
 

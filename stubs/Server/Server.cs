@@ -4,7 +4,8 @@
 //   data folder  POST .../infomation.php         the announcement text of announcement.txt (read as UTF-8), empty without it
 //                GET  /announce                  the announcement page
 //                POST .../id_check               ID service: key (the PC's clock) and d (flag, mail, birthday, ID, checksum);
-//                                                users are files users/<ID> holding mail and birthday
+//                                                users are files users/<ID> holding mail and birthday;
+//                                                flags 2 to 4 answer "t=<time>,result=OK" or "t=<time>,result=NG"
 //                POST .../upload                 data service: k = dateck, day, hist or 1min; uploads go to uploads/<ID>/<k>.log
 //                GET  .../login?code=            the portal page of the user whose ID the code hides
 // Usage: mono StandIn.Server.exe <port> <site folder> <data folder>
@@ -171,19 +172,20 @@ namespace StandIn
             string birth = Convert.ToInt32(birthHex, 16).ToString();
             string id = Convert.ToInt64(idHex, 16).ToString("D10");
             string user = Path.Combine(data, "users", id);
+            string result = "t=" + DateTime.Now.ToString("yyyyMMddHHmmss") + ",result=";
             switch (flag)
             {
                 case 1:
                     return File.Exists(user) ? "1" : "0";
                 case 2:
                     File.WriteAllText(user, mail + "\n" + birth + "\n");
-                    return "OK registered " + id;
+                    return result + "OK";
                 case 3:
                 case 4:
                     string found = Directory.GetFiles(Path.Combine(data, "users")).FirstOrDefault(f => File.ReadAllText(f) == mail + "\n" + birth + "\n");
-                    if (found == null) return "NG: user not found";
+                    if (found == null) return result + "NG";
                     if (found != user) { File.Delete(user); File.Move(found, user); }
-                    return "OK moved to " + id;
+                    return result + "OK";
             }
             return "NG: flag";
         }
