@@ -653,14 +653,16 @@ namespace NORVAZA
                 if (this.Chk_ChangeSokuho.Checked)
                 {
                     string str = this.Tbx_0_Sokuho.Text;
-                    // Empty or non-numeric text throws FormatException here, and the parse follows
-                    // the current culture. The value is compared in tenths with inclusive bounds.
+                    // Empty or non-numeric text gets the range message, and the parse follows the
+                    // current culture. The value is compared in tenths with inclusive bounds.
                     // For example, "0.5" gives 5 and is accepted, while "1.2" gives 12 and is
                     // rejected.
-                    double doubleValue = Convert.ToDouble(str) * 10;
+                    double doubleValue;
+                    bool isNumber = double.TryParse(str, out doubleValue);
+                    doubleValue *= 10;
 
                     //チェック項目
-                    if (doubleValue < -10 || doubleValue > 10)
+                    if (!isNumber || doubleValue < -10 || doubleValue > 10)
                     {
                         MessageBox.Show("速歩補正値が正しくありません\r\n(-1.0 ～ +1.0 の範囲外)");
                         return;

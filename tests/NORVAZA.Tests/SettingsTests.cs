@@ -54,7 +54,7 @@ namespace NORVAZA.Tests
         }
 
         [Fact]
-        public void MeterSettingsWithNothingTickedOrAStrideOutOfRangeAreRefused()
+        public void MeterSettingsWithNothingTickedOrAStrideOutOfRangeOrEmptyAreRefused()
         {
             using (var env = OnSettingsPage("tabPage5", 0))
             {
@@ -66,6 +66,9 @@ namespace NORVAZA.Tests
                 Set(env, "Tbx_0_Sokuho", "1.2");
                 Ui.Click(env.F, "Btn_0_Com_Click");
                 Env.Until(() => env.Dialogs.Saw("速歩補正値が正しくありません"));
+                Set(env, "Tbx_0_Sokuho", "");
+                Ui.Click(env.F, "Btn_0_Com_Click");
+                Env.Until(() => { lock (env.Dialogs.Seen) return env.Dialogs.Seen.Count(s => s.Contains("速歩補正値が正しくありません")) == 2; });
                 System.Threading.Thread.Sleep(500);
                 Assert.False(env.F.f2.Visible);
                 Assert.Equal(before, File.ReadAllText(env.Device));
