@@ -29,6 +29,7 @@ namespace NORVAZA
 
 
                 StartingCheck();
+                if (IsDisposed) return;
 
                 System.Threading.Thread.Sleep(500);
                 //アクセスチェック
@@ -81,6 +82,7 @@ namespace NORVAZA
             }
             catch (Exception ez1)
             {
+                MessageBox.Show(ez1.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -248,6 +250,7 @@ namespace NORVAZA
                 int tmout = 2000;
                 PingOptions o = new PingOptions();
                 PingReply r = p.Send(s, tmout, buf, o);
+                p.Dispose();
                 return (r.Status == IPStatus.Success);
 
             }
@@ -449,6 +452,7 @@ namespace NORVAZA
                 {
                     MessageBox.Show("エラー\r\n\r\n" + ez.Message);
                 }));
+                feliCaInit();
             }
         }
 
@@ -488,6 +492,7 @@ namespace NORVAZA
                 {
                     this.BeginInvoke((MethodInvoker)(() =>
                     {
+                        MessageBox.Show("エラー\r\n\r\n" + e1.Message + "\r\n" + CopyTo);
                     }));
                 }
             }

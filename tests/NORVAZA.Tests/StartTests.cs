@@ -45,5 +45,16 @@ namespace NORVAZA.Tests
                 Assert.False(Ui.Get<Panel>(env.F, "Pnl_Advertisement").Visible);
             }
         }
+
+        [Fact]
+        public void OnlineStartWhoseUpdateCheckFailsStillStartsTheReader()
+        {
+            using (var env = new Env())
+            {
+                File.Delete(Path.Combine(Env.Site, "NORVAZA_update.xml"));
+                env.Start();
+                Env.Until(() => env.Dialogs.Saw("エラー"));
+            }
+        }
     }
 }
