@@ -220,7 +220,8 @@ namespace NORVAZA
                 }
 
                 // 0x00 means the device is running its boot program and can be rewritten. 0x01
-                // means the user program is running, and it cannot return to boot from there.
+                // means the user program is running, and it cannot return to boot from there. Any
+                // other state is refused too.
                 switch (rc1)
                 {
                     /////////////////////////////////
@@ -229,6 +230,9 @@ namespace NORVAZA
                     case 0x01:
                         appendingLog("##### USER\r\n");
                         throw new Exception("状態が正しくありません。"); // ユーザープログラム側が一度起動するとOverレジスタが0x1にはならないため、USERにもどらない
+                    default:
+                        appendingLog("///// " + rc1.ToString() + " エラー /////\r\n");
+                        throw new Exception("状態が正しくありません。");
                     /////////////////////////////////
                     // Boot Prg Debug ////////////////
                     /////////////////////////////////
@@ -473,7 +477,7 @@ namespace NORVAZA
 
                         // Status after the rewrite request: 0 continues with the data transfer, 1
                         // is a model code mismatch, and 2 is a device-side fault. Its wording
-                        // depends on Flg_C17 and CPUtype.
+                        // depends on Flg_C17 and CPUtype. Any other status is refused.
                         switch (kishuChk)
                         {
                             case 0x01:
@@ -497,6 +501,9 @@ namespace NORVAZA
                                 }
                                 appendingLog("///// " + ErrMsg + " /////\r\n");
                                 throw new Exception("通信に失敗しました！\r\n一度WALKXをはずし、再度通信を行ってください。   " + ErrMsg);
+                            default:
+                                appendingLog("///// FLASH書換要求 " + kishuChk.ToString() + " エラー /////\r\n");
+                                throw new Exception("通信に失敗しました！\r\n一度WALKXをはずし、再度通信を行ってください。   その他Err");
 
                             ///////////////////////////////////////////////////////////////////////////
 
@@ -563,7 +570,7 @@ namespace NORVAZA
                                                     do
                                                     {
                                                         eClib_txrx_data(waitSndBuf, waitSndBuf.Length, waitRecBuf, waitRecBuf.Length);
-                                                    } while (waitRecBuf[0] != 0xf0 && waitRecBuf[1] != 3);
+                                                    } while (waitRecBuf[0] != 0xf0 || waitRecBuf[1] != 3);
 
                                                     break;
                                                 case 0x01://2次会 トレバーありWALKX
@@ -588,7 +595,7 @@ namespace NORVAZA
                                                     do
                                                     {
                                                         eClib_txrx_data(waitSndBuf, waitSndBuf.Length, waitRecBuf, waitRecBuf.Length);
-                                                    } while (waitRecBuf[1] != 0xf3 && waitRecBuf[3] != 0);
+                                                    } while (waitRecBuf[1] != 0xf3 || waitRecBuf[3] != 0);
                                                     break;
                                             }
                                         }
@@ -619,7 +626,7 @@ namespace NORVAZA
                                             do
                                             {
                                                 eClib_txrx_data(waitSndBuf, waitSndBuf.Length, waitRecBuf, waitRecBuf.Length);
-                                            } while (waitRecBuf[1] != 0xf3 && waitRecBuf[3] != 0);
+                                            } while (waitRecBuf[1] != 0xf3 || waitRecBuf[3] != 0);
                                         }
                                     }
                                 }
@@ -940,7 +947,7 @@ namespace NORVAZA
                                             appendingLog("///// FLASH書換要求　FLASHイレースエラー /////\r\n");
                                             throw new Exception("通信に失敗しました！\r\n電池の交換時期です！電池を新しいものに交換し、\r\n再度アップデートしてください。   FLASHイレースErr");
                                         default:
-                                            appendingLog("///// " + recBuf[2].ToString() + " エラー /////\r\n");
+                                            appendingLog("///// " + rc.ToString() + " エラー /////\r\n");
                                             throw new Exception("通信に失敗しました！\r\n一度WALKXをはずし、再度通信を行ってください。   その他Err");
                                     }
                                 }

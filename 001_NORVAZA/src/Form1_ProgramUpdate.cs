@@ -144,7 +144,7 @@ namespace NORVAZA
         {
             bool result = true;
             WebClient Wclient = new System.Net.WebClient();
-            string tmpFname = Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory) + "\\test.zip";
+            string tmpFname = System.IO.Path.GetTempFileName();
             Wclient.Proxy = WebRequest.GetSystemWebProxy();
             Wclient.DownloadFile(new Uri(this.BinURL), tmpFname);
             Wclient.Dispose();
