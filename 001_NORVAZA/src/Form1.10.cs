@@ -1016,7 +1016,7 @@ namespace NORVAZA
             this.Wb_Entry.Name = "Wb_Entry";
             this.Wb_Entry.Size = new System.Drawing.Size(1619, 881);
             this.Wb_Entry.TabIndex = 13;
-            this.Wb_Entry.Url = new System.Uri("http://www.stepportal.example/in/add_user.php", System.UriKind.Absolute);
+            this.Wb_Entry.Url = new System.Uri("https://www.stepportal.example/in/add_user.php", System.UriKind.Absolute);
 
             //
             // label34

@@ -593,7 +593,7 @@ namespace NORVAZA
 					// error.
 					if (Str_UserID == "FFFFFFFF80")
 					{
-						Pb_Wait.Image = global::NORVAZA.Properties.Resources.norvaza_top;
+						this.BeginInvoke((MethodInvoker)delegate { Pb_Wait.Image = global::NORVAZA.Properties.Resources.norvaza_top; });
 					}
 					else
 					{

@@ -620,7 +620,7 @@ namespace NORVAZA
             // Sized after ControlAdjust so that the scaled sizes of chart1, tableLayoutPanel1 and
             // tableLayoutPanel7 are the ones used.
             Pnl_Wait.Size = new Size(this.Width - chart1.Left, tableLayoutPanel1.Height - (SystemInformation.CaptionHeight + tableLayoutPanel7.Height));
-            Pnl_Wait.Location = new Point(Tab_Main.Top, Tab_Main.Left);
+            Pnl_Wait.Location = new Point(Tab_Main.Left, Tab_Main.Top);
             // BringToFront places each control on top in turn, so Pnl_Wait, called last, ends up
             // above Pnl_Top.
             Pnl_Top.BringToFront();
@@ -743,6 +743,7 @@ namespace NORVAZA
             // TabPageの文字を描画する
             e.Graphics.DrawString(txt, tp.Font, fgBrush, e.Bounds, sf);
             fgBrush.Dispose();
+            sf.Dispose();
         }
 
         #endregion

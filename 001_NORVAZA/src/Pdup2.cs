@@ -156,25 +156,27 @@ namespace NORVAZA
 
             string str1 = "";
             string selectedTab = "";
-            // Invoke runs the read on the form's UI thread and waits for it to finish.
+            // Invoke runs each read of the form on its UI thread and waits for it to finish.
             f1.Invoke(new Action(() => {
                 selectedTab = f1.Tab_Setting_Regist.SelectedTab.Name;
             }));
 
             // Any other tab leaves the mail empty and the birthday at DateTime's default. That
             // date gives "00010101", which becomes "2775".
-            switch (selectedTab)
-            {
-                case "tabPage6":
-                    str1 = f1.Tbx_1_MailAddress.Text;
-                    break;
-                case "tabPage7":
-                    str1 = f1.Tbx_2_MailAddress.Text;
-                    break;
-                case "tabPage8":
-                    str1 = f1.Tbx_3_MailAddress.Text;
-                    break;
-            }
+            f1.Invoke(new Action(() => {
+                switch (selectedTab)
+                {
+                    case "tabPage6":
+                        str1 = f1.Tbx_1_MailAddress.Text;
+                        break;
+                    case "tabPage7":
+                        str1 = f1.Tbx_2_MailAddress.Text;
+                        break;
+                    case "tabPage8":
+                        str1 = f1.Tbx_3_MailAddress.Text;
+                        break;
+                }
+            }));
 
             string key1 = "";
 
@@ -194,18 +196,20 @@ namespace NORVAZA
             sb.Append("M");
 
             var dtpDate = new DateTime();
-            switch (selectedTab)
-            {
-                case "tabPage6":
-                    dtpDate = f1.Dtp_1_Birthday.Value;
-                    break;
-                case "tabPage7":
-                    dtpDate = f1.Dtp_2_Birthday.Value;
-                    break;
-                case "tabPage8":
-                    dtpDate = f1.Dtp_3_Birthday.Value;
-                    break;
-            }
+            f1.Invoke(new Action(() => {
+                switch (selectedTab)
+                {
+                    case "tabPage6":
+                        dtpDate = f1.Dtp_1_Birthday.Value;
+                        break;
+                    case "tabPage7":
+                        dtpDate = f1.Dtp_2_Birthday.Value;
+                        break;
+                    case "tabPage8":
+                        dtpDate = f1.Dtp_3_Birthday.Value;
+                        break;
+                }
+            }));
 
 
             string date3 = dtpDate.ToString("yyyyMMdd");
