@@ -109,6 +109,8 @@ namespace TalnoVik
                                                 t.Start(fName);
                                                 t.Join();
                                             }
+                                            // a failed download closes the form: the update stops there
+                                            if (this.IsDisposed) return;
                                         }
                                         break;
                                     default:
@@ -144,9 +146,16 @@ namespace TalnoVik
             {
                 System.Threading.Thread.Sleep(1000);
                 string nPath = CurrentPath + "/NORVAZA.exe";
-                Process p = Process.Start(nPath);
-                p.WaitForInputIdle();
-                this.Close();
+                try
+                {
+                    Process p = Process.Start(nPath);
+                    p.WaitForInputIdle();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message + "\r\n" + nPath);
+                }
+                if (!this.IsDisposed) this.Invoke(new MethodInvoker(() => this.Close()));
             }
         }
         
@@ -195,7 +204,7 @@ namespace TalnoVik
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message + "\r\n" + fName);
-                    this.Close();
+                    this.Invoke(new MethodInvoker(() => this.Close()));
                 }
             }
         }

@@ -116,6 +116,30 @@ namespace NORVAZA.Tests
         }
 
         [Fact]
+        public void UpdaterStopsAtAFailedDownloadAndStartsNorvaza()
+        {
+            using (var env = new Env())
+            {
+                string dir = Install();
+                File.WriteAllText(Path.Combine(Env.Site, "extra.txt"), "listed file");
+                NewerList("<file up=\"1\">missing.txt</file><file up=\"1\">extra.txt</file>");
+                var p = Mono(dir, "NORVAZA_updater.exe");
+                try
+                {
+                    // the download's error message, answered with its OK button
+                    string ok = "";
+                    Env.Until(() => (ok = Ui.Run("xdotool", "search --onlyvisible --name ^OK$")) != "", 60);
+                    Ui.Run("xdotool", "mousemove --window " + ok.Split('\n')[0] + " 5 5 click 1");
+                    Assert.True(p.WaitForExit(30000));
+                    Assert.Equal(0, p.ExitCode);
+                    Env.Until(() => Running(dir, "NORVAZA.exe").Length > 0, 60);
+                    Assert.False(File.Exists(Path.Combine(dir, "extra.txt")));
+                }
+                finally { foreach (var x in Running(dir, "NORVAZA")) x.Kill(); }
+            }
+        }
+
+        [Fact]
         public void FirmwareUpdateWritesTheImageSetsTheClockAndGivesTheFormBack()
         {
             using (var env = new Env().Start())
