@@ -113,6 +113,7 @@ namespace NORVAZA.Tests
         {
             Remove();
             typeof(Form1).GetMethod("eClib_Finish").Invoke(null, null);
+            F?.f2.Dispose();
             F?.Dispose();
             Dialogs.Dispose();
         }

@@ -40,11 +40,11 @@ namespace NORVAZA.Tests
             catch { return false; }
         }).ToArray();
 
-        // Answers the update prompt of a NORVAZA started as a process, with a key as a user would.
-        static void AnswerPrompt(string key)
+        // Answers the update prompt of a NORVAZA started as a process (or the window found), with a key as a user would.
+        static void AnswerPrompt(string key, string search = "--name FENMEVIK")
         {
             string window = "";
-            Env.Until(() => (window = Ui.Run("xdotool", "search --name FENMEVIK")) != "", 60);
+            Env.Until(() => (window = Ui.Run("xdotool", "search " + search)) != "", 60);
             Ui.Run("xdotool", "windowfocus " + window.Split('\n')[0]);
             Ui.Run("xdotool", "key " + key);
         }
@@ -126,10 +126,8 @@ namespace NORVAZA.Tests
                 var p = Mono(dir, "NORVAZA_updater.exe");
                 try
                 {
-                    // the download's error message, answered with its OK button
-                    string ok = "";
-                    Env.Until(() => (ok = Ui.Run("xdotool", "search --onlyvisible --name ^OK$")) != "", 60);
-                    Ui.Run("xdotool", "mousemove --window " + ok.Split('\n')[0] + " 5 5 click 1");
+                    // the download's error message, answered on its OK button
+                    AnswerPrompt("Return", "--onlyvisible --name ^OK$");
                     Assert.True(p.WaitForExit(30000));
                     Assert.Equal(0, p.ExitCode);
                     Env.Until(() => Running(dir, "NORVAZA.exe").Length > 0, 60);
