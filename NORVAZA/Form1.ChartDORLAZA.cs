@@ -13,24 +13,17 @@ namespace NORVAZA
     {
         private void CreateChart_DORLAZA(DateTime sp1, DateTime sp2)
         {
-            // グラフ化したいデータ
-            DateTime intNow = sp1;
-            DateTime intNow2 = sp2;
-
             //Dateピッカー1
-            Dtp_1.Value = intNow;
+            Dtp_1.Value = sp1;
 
             //Dateピッカー2
-            Dtp_2.Value = intNow2;
+            Dtp_2.Value = sp2;
 
-            byte[] sBzData = new byte[this.RespData.Count];
-            this.RespData.CopyTo(sBzData);
+            byte[] dayData = new byte[this.RespData.Count];
+            this.RespData.CopyTo(dayData);
 
-            byte[] sBzData_B710 = new byte[this.Resp_B710.Count];
-            this.Resp_B710.CopyTo(sBzData_B710);
-
-            byte[] sBzData_C1 = new byte[this.RespData_C1.Count];
-            this.RespData_C1.CopyTo(sBzData_C1);
+            byte[] deviceInfo = new byte[this.Resp_B710.Count];
+            this.Resp_B710.CopyTo(deviceInfo);
 
             //chart1
             this.chart1.ChartAreas[0].AxisX.IsStartedFromZero = false;      // X軸メモリの開始位置
@@ -66,80 +59,80 @@ namespace NORVAZA
             this.chart2.ChartAreas[0].AxisY2.Interval = 5;
 
             // グラフにデータを代入する（Add)を使って新しい系列を追加する
-            Series seriesizeG = new Series();
-            seriesizeG.ChartType = SeriesChartType.StackedColumn;
-            seriesizeG.BorderColor = Color.Black;
-            seriesizeG.YAxisType = AxisType.Secondary;
+            Series stepSeries = new Series();
+            stepSeries.ChartType = SeriesChartType.StackedColumn;
+            stepSeries.BorderColor = Color.Black;
+            stepSeries.YAxisType = AxisType.Secondary;
             // With indexed X values the "MM/dd" labels are placed in insertion order, so the
             // newest day is drawn leftmost.
-            seriesizeG.IsXValueIndexed = true;
-            seriesizeG.LegendText = "歩数";
-            seriesizeG.Color = Color.LightSkyBlue;
-            seriesizeG.SetCustomProperty("PointWidth", "1");
+            stepSeries.IsXValueIndexed = true;
+            stepSeries.LegendText = "歩数";
+            stepSeries.Color = Color.LightSkyBlue;
+            stepSeries.SetCustomProperty("PointWidth", "1");
 
-            Series seriesizeG_C1_sp = new Series();
-            seriesizeG_C1_sp.ChartType = SeriesChartType.StackedColumn;
-            seriesizeG_C1_sp.BorderColor = Color.Black;
-            seriesizeG_C1_sp.YAxisType = AxisType.Secondary;
-            seriesizeG_C1_sp.IsXValueIndexed = true;
-            seriesizeG_C1_sp.LegendText = "歩行速度";
-            seriesizeG_C1_sp.Color = Color.LightGreen;
-            seriesizeG_C1_sp.SetCustomProperty("PointWidth", "1");
-            seriesizeG_C1_sp.LabelForeColor = Color.Black;
+            Series speedSeries = new Series();
+            speedSeries.ChartType = SeriesChartType.StackedColumn;
+            speedSeries.BorderColor = Color.Black;
+            speedSeries.YAxisType = AxisType.Secondary;
+            speedSeries.IsXValueIndexed = true;
+            speedSeries.LegendText = "歩行速度";
+            speedSeries.Color = Color.LightGreen;
+            speedSeries.SetCustomProperty("PointWidth", "1");
+            speedSeries.LabelForeColor = Color.Black;
 
-            Series seriesizeG_Data = new Series();
-            seriesizeG_Data.IsVisibleInLegend = false; //凡例に表示するかどうか
+            Series hiddenSeries = new Series();
+            hiddenSeries.IsVisibleInLegend = false; //凡例に表示するかどうか
 
-            Series seriesizeG_Data2 = new Series();
-            seriesizeG_Data2.IsVisibleInLegend = false; //凡例に表示するかどうか
-            seriesizeG_Data2.YAxisType = AxisType.Primary;
-            seriesizeG_Data2.Color = Color.Transparent;
-            seriesizeG_Data2.ChartType = SeriesChartType.Line;
+            Series hiddenLineSeries = new Series();
+            hiddenLineSeries.IsVisibleInLegend = false; //凡例に表示するかどうか
+            hiddenLineSeries.YAxisType = AxisType.Primary;
+            hiddenLineSeries.Color = Color.Transparent;
+            hiddenLineSeries.ChartType = SeriesChartType.Line;
 
-            this.chart1.Series.Add(seriesizeG_Data);
-            this.chart1.Series.Add(seriesizeG);
+            this.chart1.Series.Add(hiddenSeries);
+            this.chart1.Series.Add(stepSeries);
 
-            this.chart2.Series.Add(seriesizeG_C1_sp);
-            this.chart2.Series.Add(seriesizeG_Data2);            
+            this.chart2.Series.Add(speedSeries);
+            this.chart2.Series.Add(hiddenLineSeries);            
 
             this.chart1.Legends[0].Enabled = true;
             this.chart2.Legends[0].Enabled = true;
 
-            byte[] sBzDataCSVId = new byte[5];
+            byte[] userId = new byte[5];
 
-            for(int k = 0; k < sBzDataCSVId.Length; k++)
+            for(int k = 0; k < userId.Length; k++)
             {
-                // Bytes 10 down to 6 of Resp_B710 are copied in reverse, so sBzDataCSVId[0] is
+                // Bytes 10 down to 6 of Resp_B710 are copied in reverse, so userId[0] is
                 // byte 10.
-                sBzDataCSVId[k] = sBzData_B710[10 - k];
+                userId[k] = deviceInfo[10 - k];
             }//***IDVal書き込む　表示させるとき逆に直して表示するので注意
 
-            this.Str_UserID = ToHexString(sBzDataCSVId);
-            this.toCSVData.Append("\"ID\",\"" + ToHexString(sBzDataCSVId) + "\",\r\n");
+            this.Str_UserID = ToHexString(userId);
+            this.toCSVData.Append("\"ID\",\"" + ToHexString(userId) + "\",\r\n");
 
-            this.toCSVData_Hourly.Append("\"ID\",\"" + ToHexString(sBzDataCSVId) + "\",\r\n");
+            this.toCSVData_Hourly.Append("\"ID\",\"" + ToHexString(userId) + "\",\r\n");
 
-            int iVal26 = 0;
-            int iVal24 = 0;
-            double Val41 = 0;
+            int age = 0;
+            int height = 0;
+            double mets = 0;
             int gender = 0;
-            double iVal23_2 = 0;
+            double weight = 0;
 
             // Height comes from a single byte, so it is limited to 0-255 cm.
-            iVal24 = Convert.ToInt32(sBzData_B710[15]);//身長
+            height = deviceInfo[15];//身長
             // Weight is a little-endian 16-bit value in tenths of a kilogram. Byte 14 = 0x02 and
             // byte 13 = 0x9A give 666, which is 66.6.
-            iVal23_2 = Convert.ToDouble((sBzData_B710[14] << 8) | (sBzData_B710[13])) / 10;//体重
-            iVal26 = Convert.ToInt32(sBzData_B710[12]);//年齢
-            gender = sBzData_B710[11];//性別
+            weight = Convert.ToDouble((deviceInfo[14] << 8) | (deviceInfo[13])) / 10;//体重
+            age = deviceInfo[12];//年齢
+            gender = deviceInfo[11];//性別
             // The threshold is in tenths, so 30 becomes 3.0.
-            Val41 = Convert.ToDouble(sBzData_B710[32]) / 10;//アクティブ閾値METs
+            mets = Convert.ToDouble(deviceInfo[32]) / 10;//アクティブ閾値METs
 
-            this.toCSVData.Append("\"身長(cm)\"," + iVal24.ToString() + ",\r\n");
-            this.toCSVData_Hourly.Append("\"身長(cm)\"," + iVal24.ToString() + ",\r\n");
+            this.toCSVData.Append("\"身長(cm)\"," + height.ToString() + ",\r\n");
+            this.toCSVData_Hourly.Append("\"身長(cm)\"," + height.ToString() + ",\r\n");
 
-            this.toCSVData.Append("\"体重(kg)\"," + iVal23_2.ToString("f1") + ",\r\n");
-            this.toCSVData_Hourly.Append("\"体重(kg)\"," + iVal23_2.ToString("f1") + ",\r\n");
+            this.toCSVData.Append("\"体重(kg)\"," + weight.ToString("f1") + ",\r\n");
+            this.toCSVData_Hourly.Append("\"体重(kg)\"," + weight.ToString("f1") + ",\r\n");
 
             switch (gender)
             {
@@ -157,33 +150,31 @@ namespace NORVAZA
                     break;
             }
 
-            this.toCSVData.Append("\"年齢\"," + iVal26.ToString() + ",\r\n");
-            this.toCSVData.Append("\"アクティブ閾値(METs)\"," + Val41.ToString("f1") + ",\r\n");
+            this.toCSVData.Append("\"年齢\"," + age.ToString() + ",\r\n");
+            this.toCSVData.Append("\"アクティブ閾値(METs)\"," + mets.ToString("f1") + ",\r\n");
 
-            this.toCSVData_Hourly.Append("\"年齢\"," + iVal26.ToString() + ",\r\n");
-            this.toCSVData_Hourly.Append("\"アクティブ閾値(METs)\"," + Val41.ToString("f1") + ",\r\n");
+            this.toCSVData_Hourly.Append("\"年齢\"," + age.ToString() + ",\r\n");
+            this.toCSVData_Hourly.Append("\"アクティブ閾値(METs)\"," + mets.ToString("f1") + ",\r\n");
 
-            DateTime date1 = new DateTime();
+            DateTime deviceToday = new DateTime();
             // Bytes 21..16 hold year (last two digits), month, day, hour, minute and second. The
             // string is parsed with the current culture and throws FormatException on an
             // impossible date.
-            date1 = Convert.ToDateTime("20" + sBzData_B710[21].ToString("d2") + "/" + sBzData_B710[20].ToString() + "/" + sBzData_B710[19].ToString()
-                + " " + sBzData_B710[18].ToString() + ":" + sBzData_B710[17].ToString() + ":" + sBzData_B710[16].ToString());
+            deviceToday = Convert.ToDateTime("20" + deviceInfo[21].ToString("d2") + "/" + deviceInfo[20].ToString() + "/" + deviceInfo[19].ToString()
+                + " " + deviceInfo[18].ToString() + ":" + deviceInfo[17].ToString() + ":" + deviceInfo[16].ToString());
 
-            this.DEVICE_TODAY = date1;
+            this.DEVICE_TODAY = deviceToday;
 
-            int iDt = 0;
-            int iDt_ = 0;
-            double iDt___ = 0;
-            double iDt___33 = 0;
-            int iDt___4 = 0;
-            int iDt___5 = 0;
-            double iDt___6 = 0;
+            int steps = 0;
+            int fastSteps = 0;
+            int totalCalories = 0;
+            int activityCalories = 0;
+            double walkingSpeed = 0;
 
             //活動量・速歩用
-            int iVal00 = 0;
-            int iVal01 = 0;
-            double iVal02 = 0;
+            int fastWalkMinutes = 0;
+            int activeMinutes = 0;
+            double metsHours = 0;
 
 
             /**************CSVヘッダ書込**************/
@@ -197,7 +188,7 @@ namespace NORVAZA
             /**************CSVデータ書込**************/
             int recordSize = 21;
 
-            DateTime intDate = default(DateTime);
+            DateTime date = default(DateTime);
             // Each day is a 21-byte record starting at offset 7, and day 90 reads up to index 7 +
             // 90*21 + 15 = 1912, so RespData must hold at least 1913 bytes or the loop throws
             // IndexOutOfRangeException.
@@ -210,47 +201,42 @@ namespace NORVAZA
                 if (this.DeviceIDm.SequenceEqual(IDm_DORLAZA) || this.DeviceIDm.SequenceEqual(IDm_DORLAZA2))
                 {
                     // 歩数&速歩数
-                    iDt = Convert.ToInt32(((sBzData[i + 13] & 0x20) << 11) | (sBzData[i + 1] << 8) | (sBzData[i]));
-                    iDt_ = Convert.ToInt32(((sBzData[i + 14] & 0x20) << 11) | (sBzData[i + 3] << 8) | (sBzData[i + 2]));
+                    steps = (((dayData[i + 13] & 0x20) << 11) | (dayData[i + 1] << 8) | (dayData[i]));
+                    fastSteps = (((dayData[i + 14] & 0x20) << 11) | (dayData[i + 3] << 8) | (dayData[i + 2]));
                     // Bits 6-7 of the flag byte become bits 16-17. Integer division runs before
                     // doubling, so a raw 1234 gives 123 * 2 = 246 and the last digit is dropped.
-                    iDt___4 = Convert.ToInt32(((sBzData[i + 13] & 0xC0) << 10) | (sBzData[i + 5] << 8) | (sBzData[i + 4])) / 10 * 2; //総消費カロリー
-                    iDt___5 = Convert.ToInt32(((sBzData[i + 14] & 0xC0) << 10) | (sBzData[i + 7] << 8) | (sBzData[i + 6])) / 10 * 2; //活動消費カロリー
+                    totalCalories = (((dayData[i + 13] & 0xC0) << 10) | (dayData[i + 5] << 8) | (dayData[i + 4])) / 10 * 2; //総消費カロリー
+                    activityCalories = (((dayData[i + 14] & 0xC0) << 10) | (dayData[i + 7] << 8) | (dayData[i + 6])) / 10 * 2; //活動消費カロリー
 
                     //速歩時間＆身体活動量
-                    iVal00 = Convert.ToInt32((sBzData[i + 14] & 0x1F) << 8 | (sBzData[i + 10])) * 20 / 60;
-                    iVal01 = Convert.ToInt32((sBzData[i + 13] & 0x1F) << 8 | (sBzData[i + 9])) * 20 / 60;
+                    fastWalkMinutes = ((dayData[i + 14] & 0x1F) << 8 | (dayData[i + 10])) * 20 / 60;
+                    activeMinutes = ((dayData[i + 13] & 0x1F) << 8 | (dayData[i + 9])) * 20 / 60;
                     // A 10-bit raw value in tenths, so 345 becomes 34.5.
-                    iVal02 = Convert.ToInt32((sBzData[i + 12] & 0x03) << 8 | (sBzData[i + 11])) * 0.1;
+                    metsHours = ((dayData[i + 12] & 0x03) << 8 | (dayData[i + 11])) * 0.1;
 
-                    iDt___6 = Convert.ToDouble((sBzData[i + 15])) / 10;  //歩行速度
+                    walkingSpeed = Convert.ToDouble((dayData[i + 15])) / 10;  //歩行速度
                 }
-
-                iDt___ = iDt - iDt_;
-
-                // 消費カロリー 差分の値へ変更
-                iDt___33 = iDt___4 - iDt___5;
 
                 // Day 0 is the device's own current date. Later records step back one day each, so
                 // points are added newest first.
-                intDate = date1.AddDays(day * (-1));
+                date = deviceToday.AddDays(day * (-1));
 
-                // intDate keeps the device clock's time of day, as the pickers do, so both bounds
+                // date keeps the device clock's time of day, as the pickers do, so both bounds
                 // compare full timestamps and take the days from sp1 to sp2.
-                if ((intNow <= intDate) && (intDate <= intNow2))
+                if ((sp1 <= date) && (date <= sp2))
                 {
-                    seriesizeG.Points.AddXY(intDate.ToString("MM/dd"), iDt);
-                    seriesizeG_C1_sp.Points.AddXY(intDate.ToString("MM/dd"), iDt___6); // 歩行速度を追加
+                    stepSeries.Points.AddXY(date.ToString("MM/dd"), steps);
+                    speedSeries.Points.AddXY(date.ToString("MM/dd"), walkingSpeed); // 歩行速度を追加
 
                     if (this.DeviceIDm.SequenceEqual(IDm_DORLAZA) || this.DeviceIDm.SequenceEqual(IDm_DORLAZA2))
                     {
-                        this.toCSVData.Append(intDate.ToString("yyyy/MM/dd") + "," + iDt.ToString()
-                            + "," + iDt_.ToString()
-                            + "," + iDt___4.ToString("f1")
-                            + "," + iDt___5.ToString("f1")
-                            + "," + iVal00.ToString()
-                            + "," + iVal01.ToString()
-                            + "," + iVal02.ToString("f1") + ",\r\n");
+                        this.toCSVData.Append(date.ToString("yyyy/MM/dd") + "," + steps.ToString()
+                            + "," + fastSteps.ToString()
+                            + "," + totalCalories.ToString("f1")
+                            + "," + activityCalories.ToString("f1")
+                            + "," + fastWalkMinutes.ToString()
+                            + "," + activeMinutes.ToString()
+                            + "," + metsHours.ToString("f1") + ",\r\n");
                     }
                 }
             }
