@@ -328,8 +328,8 @@ namespace NORVAZA
                         // bytes 3 to 5 and 9 to 11 are plain binary counts. Multiplying by 10 and
                         // dividing by 60 converts them to whole minutes, truncating: 360 gives 60,
                         // 7 gives 1.
-                        intMinAWT = (Convert.ToInt32((bydata1[5 + i * 12] << 16 | bydata1[4 + i * 12] << 8 | bydata1[3 + i * 12]))) * 10 / 60;
-                        intMinBMRT = (Convert.ToInt32((bydata1[11 + i * 12] << 16 | bydata1[10 + i * 12] << 8 | bydata1[9 + i * 12]))) * 10 / 60;
+                        intMinAWT = (bydata1[5 + i * 12] << 16 | bydata1[4 + i * 12] << 8 | bydata1[3 + i * 12]) * 10 / 60;
+                        intMinBMRT = (bydata1[11 + i * 12] << 16 | bydata1[10 + i * 12] << 8 | bydata1[9 + i * 12]) * 10 / 60;
                         // Bytes 0 to 2 are plain binary hundredths, written under the distance
                         // (km) column. For example, 1234 gives 12.34.
                         doudActMET = Convert.ToDouble((bydata1[2 + i * 12] << 16 | bydata1[1 + i * 12] << 8 | bydata1[0 + i * 12])) / 100.0;
@@ -447,17 +447,17 @@ namespace NORVAZA
                         // Band 18 (10.1 and above) has no partner and plots alone at x = 11.
                         if (j % 2 == 1)
                         {
-                            intmets = intmets + Convert.ToInt32((data[modifier + 1 + i * 38 + j * 2] << 8 | data[modifier + i * 38 + j * 2]));
+                            intmets = intmets + (data[modifier + 1 + i * 38 + j * 2] << 8 | data[modifier + i * 38 + j * 2]);
                             s2.Points.AddXY(2 + j / 2, intmets);
                             intmets = 0;
                         }
                         else
                         {
-                            intmets = intmets + Convert.ToInt32((data[modifier + 1 + i * 38 + j * 2] << 8 | data[modifier + i * 38 + j * 2]));
+                            intmets = intmets + (data[modifier + 1 + i * 38 + j * 2] << 8 | data[modifier + i * 38 + j * 2]);
                             if (j == 18) s2.Points.AddXY(2 + j / 2, intmets);
                         }
 
-                        toCSVData_METs.Append(Convert.ToInt32((data[modifier + 1 + i * 38 + j * 2] << 8 | data[modifier + i * 38 + j * 2])) + ",");
+                        toCSVData_METs.Append((data[modifier + 1 + i * 38 + j * 2] << 8 | data[modifier + i * 38 + j * 2]) + ",");
                     }
                     this.toCSVData_METs.Append("\r\n");
 

@@ -510,11 +510,11 @@ namespace NORVAZA
 					this.BeginInvoke((MethodInvoker)delegate { ChangeComMessage("日時・身体情報等の設定がされていません。" + CRLF + "設定タブより設定してください。", Color.Red); });
 					MessageBox.Show("日時・身体情報等の設定がされていません。" + CRLF + "設定タブより設定してください。");
 					this.BeginInvoke((MethodInvoker)delegate {
-						Tbx_0_Height.Text = (Convert.ToInt32(Resp[15])).ToString();
+						Tbx_0_Height.Text = Resp[15].ToString();
 						// The weight is a 16-bit little-endian value in tenths of a kilogram. For
 						// example, 0x02 and 0x9E make 670, shown as 67.0. METs use tenths as well.
 						Tbx_0_Weight.Text = ((Convert.ToDouble((Resp[14] << 8) | Resp[13])) / 10d).ToString("f1");
-						Tbx_0_Age.Text = (Convert.ToInt32(Resp[12])).ToString();
+						Tbx_0_Age.Text = Resp[12].ToString();
 						Tbx_0_Mets.Text = ((Convert.ToDouble(Resp[32])) / 10d).ToString("f1");
 						switch (Resp[11])
 						{

@@ -63,11 +63,11 @@ namespace NORVAZA
 
                 // Read layout: gender 11, age 12, weight 13 to 14, height 15, METs 32. The write
                 // command in SettingPersonalData puts these fields at other offsets.
-                height = Convert.ToInt32(RespDEBUG[15]);
+                height = RespDEBUG[15];
                 // Weight is a 16-bit value in tenths, low byte first: 0xBC and 0x02 give 700,
                 // shown as 70.0.
                 weight = Convert.ToDouble((RespDEBUG[14] << 8) | RespDEBUG[13]) / 10;
-                age = Convert.ToInt32(RespDEBUG[12]);
+                age = RespDEBUG[12];
                 gender = RespDEBUG[11];
                 // METsはメモリ情報から取得します
                 mets = Convert.ToDouble(RespDEBUG[32]) / 10;
@@ -544,9 +544,9 @@ namespace NORVAZA
                                     f2.Btn_f2_1.Text = "OK";
                                     f2.Btn_f2_1.Visible = true;
                                     // メモリマップを表示
-                                    Tbx_0_Height.Text = Convert.ToInt32(Resp[15]).ToString();
+                                    Tbx_0_Height.Text = Resp[15].ToString();
                                     Tbx_0_Weight.Text = (Convert.ToDouble((Resp[14] << 8) | Resp[13]) / 10).ToString("f1");
-                                    Tbx_0_Age.Text = Convert.ToInt32(Resp[12]).ToString();
+                                    Tbx_0_Age.Text = Resp[12].ToString();
                                     switch (Resp[11])
                                     {
                                         case 0: Rb_0_Female.Checked = true; break;
