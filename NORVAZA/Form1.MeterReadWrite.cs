@@ -9,7 +9,6 @@ using Microsoft.Web.WebView2;
 using Microsoft.Win32;
 using System.Threading;
 using System.Text;
-using System.Linq;
 
 namespace NORVAZA
 {
