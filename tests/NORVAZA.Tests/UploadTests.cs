@@ -58,6 +58,8 @@ namespace NORVAZA.Tests
                 File.WriteAllText(user, "user@example.com\n19800101\n");
                 env.Start().Place();
                 Env.Until(() => env.Status == Done, what: env.State);
+                // the read ends with the firmware prompt, shown from the reader's thread: answered and closed first
+                Env.Until(() => env.Dialogs.Saw("WALKXのアップデートが見つかりました") && !Application.OpenForms.Cast<Form>().Any(f => f.Modal), what: env.State);
                 File.Delete(user);
                 Ui.Call(env.F, "SendData", 0);
                 Assert.Equal("データの送信に失敗しました!！", env.Status);
