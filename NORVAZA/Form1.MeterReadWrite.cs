@@ -702,7 +702,7 @@ namespace NORVAZA
             byte[] b = new byte[16]; byte[] Resp = new byte[16];
             int ret = 0; byte[] UserIDm = new byte[5];
 
-            string ReturnMsg, ReturnMsg_Sub; //サーバリターン用文字
+            string ReturnMsg; //サーバリターン用文字
 
             if ((Enumerable.SequenceEqual(IDm, IDm_DORLAZA)) || (Enumerable.SequenceEqual(IDm, IDm_DORLAZA2)))
             {
@@ -731,9 +731,7 @@ namespace NORVAZA
 
 
             // The whole reply is tested: the service puts a prefix before its result ("t=,result=OK").
-            ReturnMsg_Sub = ReturnMsg;
-
-            if (ReturnMsg_Sub.Contains("result=OK") || ReturnMsg_Sub.Contains("data OK") || ReturnMsg_Sub.Contains("OK"))
+            if (ReturnMsg.Contains("result=OK") || ReturnMsg.Contains("data OK") || ReturnMsg.Contains("OK"))
             {
                 this.Invoke(new MethodInvoker(delegate ()
                 {
@@ -752,7 +750,7 @@ namespace NORVAZA
             byte[] b = new byte[16]; byte[] Resp = new byte[16];
             int ret = 0; byte[] UserIDm = new byte[5];
 
-            string ReturnMsg, ReturnMsg_Sub; //サーバリターン用文字
+            string ReturnMsg; //サーバリターン用文字
 
 
             if ((Enumerable.SequenceEqual(IDm, IDm_DORLAZA)) || (Enumerable.SequenceEqual(IDm, IDm_DORLAZA2)))
@@ -779,8 +777,7 @@ namespace NORVAZA
             ReturnMsg = PDUP2.kks_pdup2(UserIDm, 4);
 
             // Same check of the whole reply as in RegistUser.
-            ReturnMsg_Sub = ReturnMsg;
-            if (ReturnMsg_Sub.Contains("result=OK") || ReturnMsg_Sub.Contains("data OK") || ReturnMsg_Sub.Contains("OK"))
+            if (ReturnMsg.Contains("result=OK") || ReturnMsg.Contains("data OK") || ReturnMsg.Contains("OK"))
             {
                 this.Invoke(new MethodInvoker(delegate ()
                 {
@@ -812,7 +809,7 @@ namespace NORVAZA
             byte[] b = new byte[16]; byte[] Resp = new byte[16];
             int ret = 0; byte[] UserIDm = new byte[5];
 
-            string ReturnMsg, ReturnMsg_Sub; //サーバリターン用文字
+            string ReturnMsg; //サーバリターン用文字
 
 
             if ((Enumerable.SequenceEqual(IDm, IDm_DORLAZA)) || (Enumerable.SequenceEqual(IDm, IDm_DORLAZA2)))
@@ -838,9 +835,7 @@ namespace NORVAZA
 
             ReturnMsg = PDUP2.kks_pdup2(UserIDm, 3);
 
-            ReturnMsg_Sub = ReturnMsg;
-
-            if (ReturnMsg_Sub.Contains("result=OK") || ReturnMsg_Sub.Contains("data OK") || ReturnMsg_Sub.Contains("OK")) //メッセージが正常終了時の返答で"t=,r=OK"ではなく"t=,result=OK"
+            if (ReturnMsg.Contains("result=OK") || ReturnMsg.Contains("data OK") || ReturnMsg.Contains("OK")) //メッセージが正常終了時の返答で"t=,r=OK"ではなく"t=,result=OK"
             {
                 this.Invoke(new MethodInvoker(delegate ()
                 {
