@@ -132,8 +132,10 @@ namespace NORVAZA.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
             {
-                if (!f.Modal || !f.Visible || f.Tag as string == "answered") continue;
-                f.Tag = "answered";
+                // a dialog whose window is not made yet is answered on a later tick: BeginInvoke needs the window
+                if (!f.Modal || !f.Visible || !f.IsHandleCreated) continue;
+                // Mono now and then drops the click (the dialog stays open): it is made again on each later tick
+                if (f.Tag is MethodInvoker again) { try { f.BeginInvoke(again); } catch (Exception) { /* closed meanwhile */ } continue; }
                 var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string
                     ?? string.Join("\n", All(f).OfType<Label>().Select(l => l.Text));
                 lock (Seen) Seen.Add(text);
@@ -141,7 +143,9 @@ namespace NORVAZA.Tests
                 lock (Answers) answer = Answers.Count > 0 ? Answers.Dequeue() : null;
                 var buttons = All(f).OfType<Button>().Where(b => b.Visible).ToList();
                 var button = buttons.FirstOrDefault(b => b.Text == answer) ?? f.CancelButton as Button ?? buttons.FirstOrDefault();
-                f.BeginInvoke((MethodInvoker)(() => { if (button != null) button.PerformClick(); else f.Close(); }));
+                MethodInvoker click = () => { if (button != null) button.PerformClick(); else f.Close(); };
+                f.Tag = click;
+                f.BeginInvoke(click);
             }
         }
 
